@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Threading;
 using Talriro.Properties;
 using System.Security.Cryptography;
-using MouseKeyboardActivityMonitor;
 using System.Management;
 using System.Text.RegularExpressions;
 using System.ComponentModel;

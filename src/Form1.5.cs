@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices; //通过dllimport引入API，需要引用的命名空间
 using System.Net;
 using System.IO.Compression;
-using MouseKeyboardActivityMonitor;
-using MouseKeyboardActivityMonitor.WinApi;
 using Microsoft.Win32;
 using WindowsClassIni;
 using System.Security.Cryptography;

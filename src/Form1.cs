@@ -182,6 +182,78 @@ namespace Talriro
 
         //统计使用时间
         private string CumulativeDate = "0";
+        private int NewCumulative = 0;
+
+        private string[] args;
+        private string INIPath = "";
+        private System.Threading.Mutex mutex;
+        private RegistryKey regRead;
+        private IntPtr DeskTopHwnd = IntPtr.Zero;
+        private string ProgramVersion = "1.0";
+        private int FormWidth = 920;
+        private int FormHeight = 690;
+        private int CloseMinimize = 0;
+        private bool Seting = false;
+        private bool Complete = false;
+        private int iwait = 0;
+        private string str = "";
+
+        //鼠标所在框
+        private int FrameTagId = 0;
+        private int InFrameTagId = 0;
+        private int PicboxTagId = 0;
+        private string InFrameTagCRC32ID = "";
+        private int LastFrameMove = 0;
+        private int LastPicBoxMove = 0;
+        private int PicLoveClass = 0;
+
+        //GIF下载
+        private bool[] PicConnect = new bool[9999];
+        private int PicDownaddNum = 0;
+        private int PicDownNum = 0;
+        private int PicDownGifIng = 0;
+
+        //视频下载
+        private bool[] VodLoadPNG = new bool[9999];
+        private bool[] VodConnect = new bool[9999];
+        private int VodPicId = 0;
+        private string VodCRC32Id = "";
+        private int VodClassId = 0;
+        private string VodStr = "";
+        private int VodProgressValue = 0;
+
+        //服务器与数据更新
+        private string Strserver01 = "";
+        private string Strserver02 = "";
+        private string Strserver03 = "";
+        private string Strserver04 = "";
+        private string Strserver05 = "";
+        private int StartOne = 0;
+        private string DataSour = "";
+        private string DataSave = "";
+        private bool flag1 = false;
+        private int filelength1 = 0;
+        private DateTime Date1;
+        private DateTime Date2;
+        private string LastDate = "";
+        private int AddNexti = 0;
+
+        //各类目已取数据条数
+        private int DataListSelect1 = 1;
+        private int DataListSelect2 = 1;
+        private int DataListSelect3 = 1;
+        private int DataListSelect4 = 1;
+        private int DataListSelect5 = 1;
+        private int DataListSelect6 = 1;
+        private int DataListSelect7 = 1;
+        private int DataListSelect8 = 1;
+        private int DataListSelect9 = 1;
+        private int DataListSelect10 = 1;
+        private int DataListSelect11 = 1;
+        private int DataListSelect12 = 1;
+        private int DataMaxList12 = 1;
+        private int ClassNextId = 0;
+        private string MaxLengClassOK12 = "";
 
 
 
