@@ -1,5 +1,5 @@
+using System.Collections.Generic;
 using System.Drawing;
-using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
 namespace BitmapRegionTest
@@ -19,12 +19,14 @@ namespace BitmapRegionTest
             control.Width = bitmap.Width;
             control.Height = bitmap.Height;
             control.BackgroundImage = bitmap;
-            control.BackgroundImageLayout = ImageLayout.Stretch;
-            GraphicsPath path = new GraphicsPath();
-            for (int y = 0; y < bitmap.Height; y++)
+            Region region = null;
+            List<Rectangle> band = new List<Rectangle>();
+            for (int y = 0; y <= bitmap.Height; y++)
             {
+                // Rows with the same opaque runs are joined into one band of taller rectangles.
+                List<Rectangle> runs = new List<Rectangle>();
                 int start = -1;
-                for (int x = 0; x <= bitmap.Width; x++)
+                for (int x = 0; y < bitmap.Height && x <= bitmap.Width; x++)
                 {
                     bool opaque = x < bitmap.Width && bitmap.GetPixel(x, y).A != 0;
                     if (opaque && start < 0)
@@ -33,12 +35,30 @@ namespace BitmapRegionTest
                     }
                     else if (!opaque && start >= 0)
                     {
-                        path.AddRectangle(new Rectangle(start, y, x - start, 1));
+                        runs.Add(new Rectangle(start, y, x - start, 1));
                         start = -1;
                     }
                 }
+                bool same = runs.Count == band.Count && runs.TrueForAll(r => band.Exists(b => b.X == r.X && b.Width == r.Width));
+                if (same && y < bitmap.Height)
+                {
+                    band = band.ConvertAll(b => new Rectangle(b.X, b.Y, b.Width, b.Height + 1));
+                    continue;
+                }
+                foreach (Rectangle b in band)
+                {
+                    if (region == null)
+                    {
+                        region = new Region(b);
+                    }
+                    else
+                    {
+                        region.Union(b);
+                    }
+                }
+                band = runs;
             }
-            control.Region = new Region(path);
+            control.Region = region ?? new Region(Rectangle.Empty);
         }
     }
 }

@@ -39,7 +39,7 @@ namespace WindowsClassIni
             {
                 lines.Add("[" + section + "]");
                 lines.Add(key + "=" + value);
-                File.WriteAllLines(path, lines.ToArray(), Encoding.UTF8);
+                File.WriteAllLines(path, lines.ToArray(), new UTF8Encoding(false));
                 return;
             }
             int end = sectionLine + 1;
@@ -49,13 +49,13 @@ namespace WindowsClassIni
                 if (text.IndexOf('=') > 0 && text.Substring(0, text.IndexOf('=')).Trim() == key)
                 {
                     lines[end] = key + "=" + value;
-                    File.WriteAllLines(path, lines.ToArray(), Encoding.UTF8);
+                    File.WriteAllLines(path, lines.ToArray(), new UTF8Encoding(false));
                     return;
                 }
                 end++;
             }
             lines.Insert(end, key + "=" + value);
-            File.WriteAllLines(path, lines.ToArray(), Encoding.UTF8);
+            File.WriteAllLines(path, lines.ToArray(), new UTF8Encoding(false));
         }
     }
 }

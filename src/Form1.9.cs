@@ -35,12 +35,11 @@ namespace Talriro
             timer_Select.Enabled = true;
         }
 
-        //服务器预览图载入完毕：失败的服务器计入ServerError并不再选用
+        //服务器预览图载入完毕：失败的服务器计入ServerError
         private void ServerLoadCompleted(PictureBox box, AsyncCompletedEventArgs e)
         {
             if (e.Error != null || e.Cancelled)
             {
-                box.Enabled = false;
                 try
                 {
                     INIPath = StrPath + "\\Data\\Server.ini";
@@ -97,10 +96,10 @@ namespace Talriro
             string[] servers = { Strserver01, Strserver02, Strserver03, Strserver04, Strserver05 };
             for (int i = 0; i < boxes.Length; i++)
             {
-                if (boxes[i].Enabled && boxes[i].Image != null && boxes[i].Image != boxes[i].ErrorImage && servers[i] != "")
+                if (boxes[i].Image != null && boxes[i].Image != boxes[i].ErrorImage && servers[i] != "")
                 {
                     ReplaceServer = false;
-                    boxes[i].Enabled = false;
+                    boxes[i].Image = null;
                     try
                     {
                         BackgroundWorker_Array[0] = new BackgroundWorker();

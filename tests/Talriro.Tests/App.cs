@@ -1,0 +1,132 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Talriro;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Talriro.Tests
+{
+    /// <summary>
+    /// One Form1 with its own data folder, reached through reflection as the program's own
+    /// handlers reach it; the stand-in server of stubs/ answers through the proxy setting.
+    /// </summary>
+    public sealed class App : IDisposable
+    {
+        private static Process server;
+        public readonly Form1 Form;
+        public readonly string Root;
+
+        public App(params string[] args)
+        {
+            StartServer();
+            Root = Path.Combine(Path.GetTempPath(), "talriro-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Root);
+            Form = new Form1(args);
+            Form.StrPath = Form.DataPath = Path.Combine(Root, "app");
+            foreach (string dir in new[] { "\\Data\\", "\\Data\\max\\", "\\Tempory\\", "\\Gif\\", "\\Skin\\" })
+            {
+                Directory.CreateDirectory(Form.StrPath + dir);
+            }
+            foreach (string skin in Directory.GetFiles(Path.Combine(RepoRoot, "src", "Skin")))
+            {
+                System.IO.File.Copy(skin, Form.StrPath + "\\Skin\\" + Path.GetFileName(skin));
+            }
+        }
+
+        public static string RepoRoot
+        {
+            get
+            {
+                string dir = AppDomain.CurrentDomain.BaseDirectory;
+                while (!Directory.Exists(Path.Combine(dir, "stubs")))
+                {
+                    dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
+                }
+                return dir;
+            }
+        }
+
+        private static void StartServer()
+        {
+            if (server != null)
+            {
+                return;
+            }
+            var listener = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            server = Process.Start(new ProcessStartInfo("python3", Path.Combine(RepoRoot, "stubs", "server.py") + " " + port) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
+            server.StandardOutput.ReadLine();
+            server.BeginErrorReadLine();
+            WebRequest.DefaultWebProxy = new WebProxy("http://localhost:" + port);
+            AppDomain.CurrentDomain.ProcessExit += (s, e) => server.Kill();
+        }
+
+        public string File(string name)
+        {
+            return Form.StrPath + "\\" + name;
+        }
+
+        public T Get<T>(string name)
+        {
+            return (T)Field(name).GetValue(Form);
+        }
+
+        public void Set(string name, object value)
+        {
+            Field(name).SetValue(Form, value);
+        }
+
+        public object Call(string name, params object[] args)
+        {
+            return typeof(Form1).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(Form, args);
+        }
+
+        public void Tick(string timer)
+        {
+            Call(timer + "_Tick", Form, EventArgs.Empty);
+        }
+
+        private static FieldInfo Field(string name)
+        {
+            return typeof(Form1).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+        }
+
+        /// <summary>Pumps the form's messages until the condition holds; false after the time.</summary>
+        public bool Pump(Func<bool> until, int seconds = 20)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!until())
+            {
+                if (DateTime.Now > end)
+                {
+                    return false;
+                }
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return true;
+        }
+
+        public void Dispose()
+        {
+            Form.CloseExit = "1";
+            (Get<Mutex>("mutex"))?.Close();
+            Form.Dispose();
+            try
+            {
+                Directory.Delete(Root, true);
+            }
+            catch (Exception)
+            {
+            }
+        }
+    }
+}
