@@ -267,8 +267,9 @@ namespace Talriro
                         Pic[Vodid_Ret].Controls.Add(ButtonStop_Array[Vodid_Ret]);
                         ButtonStop_Array[Vodid_Ret].Cursor = System.Windows.Forms.Cursors.Hand;
                         // The stop tag uses the same @id#key$x% layout that
-                        // ButtonStop_Array_MouseDown parses. Its third field is PicLoveClass.
-                        ButtonStop_Array[Vodid_Ret].Tag = "@" + Vodid_Ret.ToString() + "#" + Vodid_Ret_DES.ToString() + "$" + PicLoveClass.ToString() + "%";
+                        // ButtonStop_Array_MouseDown parses, with the class queued above as its
+                        // third field, so the stop removes exactly the queued line.
+                        ButtonStop_Array[Vodid_Ret].Tag = "@" + Vodid_Ret.ToString() + "#" + Vodid_Ret_DES.ToString() + "$" + (ClassId == 1 | ClassId == 12 ? PicLoveClass : ClassId).ToString() + "%";
                         ButtonStop_Array[Vodid_Ret].MouseDown += new MouseEventHandler(ButtonStop_Array_MouseDown);
                         ShowTip.SetToolTip(this.ButtonStop_Array[Vodid_Ret], "停止下载");
                         ButtonStop_Array[Vodid_Ret].FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -452,10 +453,10 @@ namespace Talriro
             {
                 VodProgressValue = e.ProgressPercentage;
                 ProgressBar_Vod[int.Parse(textBox_DownID.Text)].Minimum = 0;
-                // Maximum is taken from filelength, so the reported progress value is on that
-                // scale rather than 0 to 100. A value above Maximum makes the setter throw, and
-                // that update is dropped.
-                ProgressBar_Vod[int.Parse(textBox_DownID.Text)].Maximum = filelength[int.Parse(textBox_DownID.Text)];
+                // Maximum is the file length that the download stored under its class index
+                // (VodClassId), so the reported progress value is on that scale rather than 0 to
+                // 100. A value above Maximum makes the setter throw, and that update is dropped.
+                ProgressBar_Vod[int.Parse(textBox_DownID.Text)].Maximum = filelength[VodClassId];
                 ProgressBar_Vod[int.Parse(textBox_DownID.Text)].Step = 1;
                 ProgressBar_Vod[int.Parse(textBox_DownID.Text)].Value = e.ProgressPercentage;
                 ProgressBar_Vod[int.Parse(textBox_DownID.Text)].PerformStep();
@@ -619,8 +620,8 @@ namespace Talriro
 
                     if (ClassId == 1)
                     {
-                        // Timer slots start at 1 for every class except 10, whose loop also starts
-                        // slot 0. Each TimerNewIdN is one past the last used slot.
+                        // Timer slots start at 1 for every class. Each TimerNewIdN is one past the
+                        // last used slot.
                         for (int id = 1; id < TimerNewId1; id++)
                         {
                             TimerGif[ClassId, id].Interval = 100;
@@ -693,7 +694,7 @@ namespace Talriro
                     }
                     if (ClassId == 10)
                     {
-                        for (int id = 0; id < TimerNewId10; id++)
+                        for (int id = 1; id < TimerNewId10; id++)
                         {
                             TimerGif[ClassId, id].Interval = 100;
                             TimerGif[ClassId, id].Enabled = true;
@@ -841,7 +842,7 @@ namespace Talriro
                 }
                 if (ClassId == 10)
                 {
-                    for (int id = 0; id < TimerNewId10; id++)
+                    for (int id = 1; id < TimerNewId10; id++)
                     {
                         TimerGif[ClassId, id].Interval = 100;
                         TimerGif[ClassId, id].Enabled = true;

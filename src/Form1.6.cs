@@ -142,7 +142,7 @@ namespace Talriro
                         catch (Exception){ }
 
                         //判断升级ID处理
-                        if (richTextBox_NewAdd.Lines[0] != richTextBox_LoadTemp.Lines[0])
+                        if (richTextBox_NewAdd.Lines[0] != richTextBox_LoadTemp.Lines[0] && richTextBox_NewAdd.Text.IndexOf("END") >= 0)
                         {
                             richTextBox_NewAdd.SaveFile(StrPath + @"\Data\DataClass3.txt", RichTextBoxStreamType.PlainText);
                         }
@@ -787,8 +787,8 @@ namespace Talriro
         }
 
         /// <summary>
-        /// Seting blocks a second settings dialog while one is already in progress. Nothing shown
-        /// here clears it again.
+        /// Seting blocks a second settings dialog while one is already in progress, and is cleared
+        /// when the dialog closes.
         /// </summary>
         private void ToolStripMenuItem_feedback_Click(object sender, EventArgs e)
         {
@@ -809,6 +809,7 @@ namespace Talriro
                 // ShowDialog blocks until the settings form closes. The button image is reset only
                 // after that, and only if no exception occurred.
                 fsite.ShowDialog();
+                Seting = false;
 
                 button3.Image = imageList_system36x32.Images[0];
             }

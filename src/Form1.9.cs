@@ -259,6 +259,7 @@ namespace Talriro
                 string FilePath = ClassIni.INIGetStringValue(INIPath, "Desktop", "FilePath", "");
                 regRead = Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\DreamScene");
                 regRead.SetValue("FilePath", FilePath);
+                timer_SetDeskTop.Enabled = true;
             }
             catch (Exception)
             {
