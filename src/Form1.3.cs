@@ -284,6 +284,7 @@ namespace Talriro
                         if (richTextBox_DataLove.Text.IndexOf(InFrameTagCRC32ID.ToString()) <= -1)
                         {
                             richTextBox_AddData.AppendText("@" + InFrameTagCRC32ID.ToString() + "#1$" + tags.ToString() + "%(" + Classs.ToString() + ")zzz" + "\n");
+                            timer_AddData.Enabled = true;
                         }
                         // DataClass12 is kept to at most 200 lines. At the limit, the oldest
                         // (first) line is dropped before the new record is appended.

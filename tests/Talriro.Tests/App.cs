@@ -66,6 +66,8 @@ namespace Talriro.Tests
             server.StandardOutput.ReadLine();
             server.BeginErrorReadLine();
             WebRequest.DefaultWebProxy = new WebProxy("http://localhost:" + port);
+            // Forms disposed in the middle of their preview loads leave those connections open.
+            ServicePointManager.DefaultConnectionLimit = 100;
             AppDomain.CurrentDomain.ProcessExit += (s, e) => server.Kill();
         }
 
@@ -117,8 +119,24 @@ namespace Talriro.Tests
 
         public void Dispose()
         {
+            // Workers still looping on a transfer would hold the proxy's connections.
+            var workers = new System.Collections.Generic.List<System.ComponentModel.BackgroundWorker> { Get<System.ComponentModel.BackgroundWorker>("backgroundWorker_Data"), Get<System.ComponentModel.BackgroundWorker>("backgroundWorker_Server") };
+            workers.AddRange(Get<System.ComponentModel.BackgroundWorker[]>("BackgroundWorker_Array"));
+            workers.AddRange(Get<System.ComponentModel.BackgroundWorker[]>("BackgroundWorker_Vod"));
+            foreach (var worker in workers)
+            {
+                if (worker != null && worker.IsBusy)
+                {
+                    worker.CancelAsync();
+                }
+            }
             Form.CloseExit = "1";
-            (Get<Mutex>("mutex"))?.Close();
+            Mutex mutex = Get<Mutex>("mutex");
+            if (mutex != null)
+            {
+                mutex.ReleaseMutex();
+                mutex.Close();
+            }
             Form.Dispose();
             try
             {

@@ -1,0 +1,116 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Talriro.Tests
+{
+    public class GalleryTests
+    {
+        /// <summary>The stand-in server's lists as local lists, the program started and shown.</summary>
+        public static App Started()
+        {
+            var app = new App("-s");
+            for (int id = 1; id <= 11; id++)
+            {
+                File.Copy(Path.Combine(App.RepoRoot, "stubs", "www", "server.wallpaper.example", "DataClass" + id + "Up.zip"), app.File("Data\\DataClass" + id + ".txt"));
+            }
+            app.Get<TextBox>("textBox_Server").Text = "http://img1.wallpaper.example";
+            app.Form.Show();
+            Assert.True(app.Pump(() => app.Get<bool>("Complete"), 10));
+            return app;
+        }
+
+        public static PictureBox Tile(App app, int classid, string key)
+        {
+            PictureBox tile = null;
+            app.Pump(() => (tile = app.Get<PictureBox[]>("Pic").FirstOrDefault(p => p != null && Convert.ToString(p.Tag).Contains("%" + classid + "&") && Convert.ToString(p.Tag).Contains(")" + key + "-") && p.Image != null)) != null, 30);
+            Assert.NotNull(tile);
+            return tile;
+        }
+
+        public static void Click(App app, int classid)
+        {
+            app.Call("pictureBox_class" + classid.ToString("00") + "_Click", app.Form, EventArgs.Empty);
+        }
+
+        [Fact]
+        public void CategoryTabShowsItsTilesWithFullPreviewsAndIsBuiltOnce()
+        {
+            using (var app = Started())
+            {
+                Click(app, 2);
+                var panels = app.Get<NewFlowLayoutPanel.MyFlowLayoutPanel[]>("PanelClass");
+                Assert.True(panels[2].Visible && !panels[1].Visible);
+                string[] keys = { "1480000201", "1480000202", "1480000203" };
+                Assert.True(app.Pump(() => keys.All(k => File.Exists(app.File("Gif\\" + k + ".gif"))), 90));
+                foreach (string key in keys)
+                {
+                    Assert.True(app.Pump(() => Tile(app, 2, key).Enabled, 10));
+                }
+
+                int built = panels[2].Controls.Count;
+                int timers = app.Get<int>("TimerNewId2");
+                Click(app, 3);
+                app.Pump(() => false, 2);
+                Click(app, 2);
+                app.Pump(() => false, 2);
+                Assert.Equal(built, panels[2].Controls.Count);
+                Assert.Equal(timers, app.Get<int>("TimerNewId2"));
+                Assert.False(app.Get<Timer>("timer_wait").Enabled);
+            }
+        }
+
+        [Fact]
+        public void LikeAndUnlikeWriteAndTakeBackTheLists()
+        {
+            using (var app = Started())
+            {
+                Click(app, 2);
+                var tile = Tile(app, 2, "1480000202");
+                var love = app.Get<RichTextBox>("richTextBox_LoveDigg");
+                app.Call("PicNew_MouseEnter", tile, EventArgs.Empty);
+                var button = app.Get<Button[,]>("ButtonLove_Array")[app.Get<int>("FrameTagId"), app.Get<int>("InFrameTagId")];
+                Assert.True(button.Visible);
+                var up = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
+
+                app.Call("ButtonLove_Array_MouseUp", button, up);
+                Assert.Contains("1480000202", File.ReadAllText(app.File("Data\\DataLove.txt")));
+                Assert.Contains("@1480000202#1$7%(2)zzz", File.ReadAllText(app.File("Data\\DataClass12.txt")));
+                Assert.Contains("class02%1480000202digg+1", File.ReadAllText(app.File("Data\\Digg.txt")));
+
+                app.Call("ButtonLove_Array_MouseUp", button, up);
+                Assert.DoesNotContain("1480000202", File.ReadAllText(app.File("Data\\DataLove.txt")));
+                Assert.DoesNotContain("1480000202", File.ReadAllText(app.File("Data\\DataClass12.txt")));
+                Assert.Contains("1480000202digg-1", love.Text);
+            }
+        }
+
+        [Fact]
+        public void FavouritesTabShowsALikedEntryAndItsDeleteButtonRemovesIt()
+        {
+            using (var app = Started())
+            {
+                Click(app, 2);
+                var tile = Tile(app, 2, "1480000203");
+                app.Call("PicNew_MouseEnter", tile, EventArgs.Empty);
+                var button = app.Get<Button[,]>("ButtonLove_Array")[app.Get<int>("FrameTagId"), app.Get<int>("InFrameTagId")];
+                app.Call("ButtonLove_Array_MouseUp", button, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                File.WriteAllText(app.File("Data\\max\\1480000203.dat"), "wallpaper");
+
+                Click(app, 12);
+                var favourite = Tile(app, 12, "1480000203");
+                int id = int.Parse(favourite.Name);
+                Assert.True(app.Pump(() => app.Get<Button[]>("ButtonDelete_Array")[id] != null, 10));
+                app.Call("PicNew_MouseEnter", favourite, EventArgs.Empty);
+                var delete = app.Get<Button[]>("ButtonDelete_Array")[id];
+                app.Call("PanelNew_DelPicClick", delete, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                Assert.False(favourite.Parent.Visible);
+                Assert.False(File.Exists(app.File("Data\\max\\1480000203.dat")));
+                Assert.DoesNotContain("1480000203", File.ReadAllText(app.File("Data\\DataClass12.txt")));
+                Assert.DoesNotContain("1480000203", File.ReadAllText(app.File("Data\\DataLove.txt")));
+            }
+        }
+    }
+}
