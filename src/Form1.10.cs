@@ -506,12 +506,35 @@ namespace Talriro
         {
         }
 
+        /// <summary>
+        /// GIF download reconnect: a preview download that is still marked busy after 30 ticks
+        /// (a request that failed before DownloadFile could clear the mark) is let go, so the
+        /// next tile can start.
+        /// </summary>
         private void timer_Error_Tick(object sender, EventArgs e)
         {
+            if (PicDownGifIng == 0)
+            {
+                ErrorResInst = 1;
+                return;
+            }
+            ErrorResInst++;
+            if (ErrorResInst > 30)
+            {
+                ErrorResInst = 1;
+                PicDownGifIng = 0;
+            }
         }
 
         private void timer_ClearMemory_Tick(object sender, EventArgs e)
         {
+            try
+            {
+                ClearMemory();
+            }
+            catch (Exception)
+            {
+            }
         }
 
         private void timer_Close_Tick(object sender, EventArgs e)
