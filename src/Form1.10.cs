@@ -15,7 +15,7 @@ namespace Talriro
             if (CloseExit == "1")
             {
                 notifyIcon1.Visible = false;
-                return;
+                Environment.Exit(0);
             }
             e.Cancel = true;
             CloseMinimize = 1;

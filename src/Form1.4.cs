@@ -882,10 +882,12 @@ namespace Talriro
         {
             try
             {
-                // Form3 is shown modally, and ClearMemory runs only after it closes.
+                // Form3 is shown modally; once it closes, the window closes as its CloseExit
+                // says, and ClearMemory runs after that.
                 base.OnShown(e);
                 Form3 form = new Form3(this);
                 form.ShowDialog();
+                Close();
             }
             catch (Exception)
             {

@@ -4,8 +4,8 @@ using System.Windows.Forms;
 namespace Talriro
 {
     /// <summary>
-    /// Exit dialog: hides the main window to the tray or ends the program, through Form1's
-    /// CloseExit.
+    /// Exit dialog: sets Form1's CloseExit, by which Form1 then hides to the tray ("0") or ends
+    /// ("1").
     /// </summary>
     public class Form3 : Form
     {
@@ -22,6 +22,7 @@ namespace Talriro
             StartPosition = FormStartPosition.CenterScreen;
             MaximizeBox = false;
             MinimizeBox = false;
+            ControlBox = false;
             button_Minimize.Text = "最小化到托盘";
             button_Minimize.SetBounds(20, 20, 120, 30);
             button_Minimize.Click += button_Minimize_Click;
@@ -36,14 +37,12 @@ namespace Talriro
         {
             form1.CloseExit = "0";
             Close();
-            form1.Close();
         }
 
         private void button_Exit_Click(object sender, EventArgs e)
         {
             form1.CloseExit = "1";
             Close();
-            Application.Exit();
         }
     }
 }

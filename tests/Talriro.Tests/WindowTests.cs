@@ -43,19 +43,18 @@ namespace Talriro.Tests
         }
 
         [Fact]
-        public void ExitDialogHidesToTheTrayOrEndsTheWindow()
+        public void ExitDialogsMinimizeChoiceHidesTheWindowToTheTray()
         {
             using (var app = new App("-s"))
             {
                 app.Form.Show();
-                var dialog = new Form3(app.Form);
-                typeof(Form3).GetMethod("button_Minimize_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { dialog, EventArgs.Empty });
+                app.Form.CloseExit = "1";
+                Answer("Form3", form => typeof(Form3).GetMethod("button_Minimize_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty }));
+                app.Call("button1_Click", app.Form, EventArgs.Empty);
+                Assert.Equal("0", app.Form.CloseExit);
                 Assert.False(app.Form.Visible);
                 Assert.False(app.Form.IsDisposed);
-                app.Form.Show();
-                app.Form.CloseExit = "1";
-                app.Form.Close();
-                Assert.True(app.Form.IsDisposed);
+                Assert.Equal(1, app.Get<int>("CloseMinimize"));
             }
         }
 
