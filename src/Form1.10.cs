@@ -507,7 +507,7 @@ namespace Talriro
         }
 
         /// <summary>
-        /// GIF download reconnect: a preview download that is still marked busy after 30 ticks
+        /// GIF download reconnect: a preview download that is still marked busy on the 30th tick
         /// (a request that failed before DownloadFile could clear the mark) is let go, so the
         /// next tile can start.
         /// </summary>

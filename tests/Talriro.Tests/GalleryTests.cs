@@ -9,7 +9,7 @@ namespace Talriro.Tests
     public class GalleryTests
     {
         /// <summary>The stand-in server's lists as local lists, the program started and shown.</summary>
-        public static App Started()
+        internal static App Started()
         {
             var app = new App("-s");
             for (int id = 1; id <= 11; id++)
@@ -22,7 +22,7 @@ namespace Talriro.Tests
             return app;
         }
 
-        public static PictureBox Tile(App app, int classid, string key)
+        internal static PictureBox Tile(App app, int classid, string key)
         {
             PictureBox tile = null;
             app.Pump(() => (tile = app.Get<PictureBox[]>("Pic").FirstOrDefault(p => p != null && Convert.ToString(p.Tag).Contains("%" + classid + "&") && Convert.ToString(p.Tag).Contains(")" + key + "-") && p.Image != null)) != null, 30);
@@ -30,7 +30,7 @@ namespace Talriro.Tests
             return tile;
         }
 
-        public static void Click(App app, int classid)
+        internal static void Click(App app, int classid)
         {
             app.Call("pictureBox_class" + classid.ToString("00") + "_Click", app.Form, EventArgs.Empty);
         }
@@ -110,6 +110,57 @@ namespace Talriro.Tests
                 Assert.False(File.Exists(app.File("Data\\max\\1480000203.dat")));
                 Assert.DoesNotContain("1480000203", File.ReadAllText(app.File("Data\\DataClass12.txt")));
                 Assert.DoesNotContain("1480000203", File.ReadAllText(app.File("Data\\DataLove.txt")));
+            }
+        }
+
+        [Fact]
+        public void PanelTimersCoverEachListAndCarryTheTagsTheTileTimerParses()
+        {
+            using (var app = new App("-s"))
+            {
+                for (int id = 1; id <= 11; id++)
+                {
+                    File.Copy(Path.Combine(App.RepoRoot, "stubs", "www", "server.wallpaper.example", "DataClass" + id + "Up.zip"), app.File("Data\\DataClass" + id + ".txt"));
+                }
+                app.Form.Show();
+                app.Tick("timer_Start");
+                var gif = app.Get<Timer>("timer_Gif");
+                while (gif.Enabled)
+                {
+                    app.Tick("timer_Gif");
+                }
+                // Class 1 holds 13 entries: styles 1, 2 and 3 give 6 + 5 + 5 tiles.
+                Assert.Equal(4, app.Get<int>("TimerNewId1"));
+                Assert.Equal(2, app.Get<int>("TimerNewId2"));
+                Assert.Equal(1, app.Get<int>("TimerNewId12"));
+                var timers = app.Get<Timer[,]>("TimerGif");
+                Assert.Equal("(1)@2#$2%Run^1&NO", timers[1, 2].Tag);
+
+                app.Get<RichTextBox>("richTextBox_AddData").Text = "@1480000201#1$4%(2)zzz\n";
+                app.Tick("timer_AddData");
+                while (gif.Enabled)
+                {
+                    app.Tick("timer_Gif");
+                }
+                Assert.Equal(2, app.Get<int>("TimerNewId12"));
+                Assert.EndsWith("%Run^1&NOA1B", Convert.ToString(timers[12, 1].Tag));
+                Assert.Equal(4, app.Get<int>("TimerNewId1"));
+            }
+        }
+
+        [Fact]
+        public void PreviewDownloadStillMarkedBusyOnTheThirtiethTickIsLetGo()
+        {
+            using (var app = new App("-s"))
+            {
+                app.Set("PicDownGifIng", 1);
+                for (int i = 0; i < 29; i++)
+                {
+                    app.Tick("timer_Error");
+                }
+                Assert.Equal(1, app.Get<int>("PicDownGifIng"));
+                app.Tick("timer_Error");
+                Assert.Equal(0, app.Get<int>("PicDownGifIng"));
             }
         }
     }

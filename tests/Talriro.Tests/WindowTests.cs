@@ -29,15 +29,19 @@ namespace Talriro.Tests
         [Fact]
         public void MinimizeHidesToTheTrayAndTheTrayClickBringsItBackCentred()
         {
-            using (var app = new App("-s"))
+            using (var app = GalleryTests.Started())
             {
-                app.Form.Show();
+                GalleryTests.Click(app, 10);
+                var timers = app.Get<Timer[,]>("TimerGif");
+                Assert.True(app.Pump(() => timers[10, 1] != null, 10));
                 app.Call("button2_Click", app.Form, EventArgs.Empty);
                 Assert.False(app.Form.Visible);
                 Assert.Equal(1, app.Get<int>("CloseMinimize"));
+                Assert.True(app.Pump(() => !timers[10, 1].Enabled, 5));
                 app.Call("notifyIcon1_MouseClick", app.Form, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
                 Assert.True(app.Form.Visible);
                 Assert.Equal(0, app.Get<int>("CloseMinimize"));
+                Assert.True(timers[10, 1].Enabled);
                 Assert.Equal((Screen.GetWorkingArea(app.Form).Width - app.Form.Width) / 2, app.Form.Left);
             }
         }
