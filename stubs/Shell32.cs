@@ -18,22 +18,21 @@ namespace Shell32
 
     public interface FolderItem
     {
-        string Path { get; }
     }
 
     public class ShellClass : Shell, Folder, FolderItem
     {
-        public string Path { get; private set; }
+        private string path;
 
         public Folder NameSpace(object dir)
         {
-            return Directory.Exists(dir.ToString()) ? new ShellClass { Path = dir.ToString() } : null;
+            return Directory.Exists(dir.ToString()) ? new ShellClass { path = dir.ToString() } : null;
         }
 
         public FolderItem ParseName(string name)
         {
-            string file = System.IO.Path.Combine(Path, name);
-            return File.Exists(file) ? new ShellClass { Path = file } : null;
+            string file = Path.Combine(path, name);
+            return File.Exists(file) ? new ShellClass { path = file } : null;
         }
 
         public string GetDetailsOf(object item, int column)
