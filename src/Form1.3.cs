@@ -323,9 +323,9 @@ namespace Talriro
                         }
                         else
                         {
-                            // The padding is chosen by ClassId, but the number written is Classs.
-                            // For example, class 5 gives "class05%<id>digg+1".
-                            if (ClassId <= 9)
+                            // The class number written is padded to two digits. For example,
+                            // class 5 gives "class05%<id>digg+1".
+                            if (Classs <= 9)
                             {
                                 richTextBox_LoveDigg.AppendText("class" + "0" + Classs.ToString() + "%" + GetDataDiggID[PicboxTagId].ToString() + "digg+1" + "\n");
                             }
@@ -432,7 +432,7 @@ namespace Talriro
                     }
                     else
                     {
-                        if (ClassId <= 9)
+                        if (Classs <= 9)
                         {
                             richTextBox_LoveDigg.AppendText("class" + "0" + Classs.ToString() + "%" + GetDataDiggID[PicboxTagId].ToString() + "digg-1" + "\n");
                             richTextBox_LoveDigg.SaveFile(StrPath + "\\Data\\Digg.txt", RichTextBoxStreamType.PlainText);
@@ -722,11 +722,16 @@ namespace Talriro
         #region PanelNew图片MouseLeave事件
         /// <summary>
         /// Hides the buttons of the last hovered picture, then shows the buttons again when the
-        /// sender is itself a picture box. The mouse may have moved onto one of its own overlay
-        /// buttons.
+        /// sender is itself a picture box. A leave whose pointer is still inside the picture went
+        /// onto one of its own overlay buttons, so their buttons are left as they are.
         /// </summary>
         private void PicNew_MouseLeave(object sender, EventArgs e)
         {
+            Control LeavePic = sender as Control;
+            if (LeavePic != null && LeavePic.ClientRectangle.Contains(LeavePic.PointToClient(Control.MousePosition)))
+            {
+                return;
+            }
             if (LastFrameMove > 0 & LastPicBoxMove > 0)
             {
                 try

@@ -88,6 +88,19 @@ namespace Talriro.Tests
         }
 
         [Fact]
+        public void LikingAClassTenTileFromTheFeaturedTabWritesItsTwoDigitClass()
+        {
+            using (var app = Started())
+            {
+                var tile = Tile(app, 1, "1480001001");
+                app.Call("PicNew_MouseEnter", tile, EventArgs.Empty);
+                var button = app.Get<Button[,]>("ButtonLove_Array")[app.Get<int>("FrameTagId"), app.Get<int>("InFrameTagId")];
+                app.Call("ButtonLove_Array_MouseUp", button, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                Assert.Contains("class10%1480001001digg+1", File.ReadAllText(app.File("Data\\Digg.txt")));
+            }
+        }
+
+        [Fact]
         public void FavouritesTabShowsALikedEntryAndItsDeleteButtonRemovesIt()
         {
             using (var app = Started())
