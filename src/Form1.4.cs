@@ -517,7 +517,7 @@ namespace Talriro
                                 vote = 0;
                             }
 
-                            richTextBox_AddData.AppendText("@" + VodCRC32Id.ToString() + "#" + "0" + "$" + vote.ToString() + "%(" + ClassId.ToString() + ")zzz\n");
+                            richTextBox_AddData.AppendText("@" + VodCRC32Id.ToString() + "#" + "0" + "$" + vote.ToString() + "%(" + VodClassId.ToString() + ")zzz\n");
                             timer_AddData.Enabled = true;
 
                             // Same 200-line cap as in PicGif_MouseDown: the oldest line is dropped

@@ -68,6 +68,23 @@ namespace Talriro.Tests
         }
 
         [Fact]
+        public void ADownloadFromTheFeaturedTabIsAFavouriteOfItsOwnClassThatDeleteRemoves()
+        {
+            using (var app = GalleryTests.Started())
+            {
+                Press(app, GalleryTests.Tile(app, 1, "1480000201"));
+                Assert.True(app.Pump(() => File.Exists(app.File("Data\\max\\1480000201.dat")), 20));
+                GalleryTests.Click(app, 12);
+                var favourite = GalleryTests.Tile(app, 12, "1480000201");
+                int id = int.Parse(favourite.Name);
+                Assert.True(app.Pump(() => app.Get<Button[]>("ButtonDelete_Array")[id] != null, 10));
+                app.Call("PicNew_MouseEnter", favourite, EventArgs.Empty);
+                app.Call("PanelNew_DelPicClick", app.Get<Button[]>("ButtonDelete_Array")[id], LeftClick);
+                Assert.DoesNotContain("1480000201", File.ReadAllText(app.File("Data\\DataClass12.txt")));
+            }
+        }
+
+        [Fact]
         public void ClickingADownloadedTileAppliesItAsTheWallpaper()
         {
             using (var app = GalleryTests.Started())

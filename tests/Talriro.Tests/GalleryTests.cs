@@ -127,6 +127,24 @@ namespace Talriro.Tests
         }
 
         [Fact]
+        public void ALeaveOntoTheTilesOwnButtonLeavesItsButtonsAsTheyAre()
+        {
+            using (var app = Started())
+            {
+                Click(app, 2);
+                var tile = Tile(app, 2, "1480000202");
+                app.Call("PicNew_MouseEnter", tile, EventArgs.Empty);
+                var button = app.Get<Button[,]>("ButtonLove_Array")[app.Get<int>("FrameTagId"), app.Get<int>("InFrameTagId")];
+                int changes = 0;
+                button.VisibleChanged += (s, e) => changes++;
+                Cursor.Position = button.PointToScreen(new System.Drawing.Point(5, 5));
+                app.Call("PicNew_MouseLeave", tile, EventArgs.Empty);
+                Assert.Equal(0, changes);
+                Assert.True(button.Visible);
+            }
+        }
+
+        [Fact]
         public void PanelTimersCoverEachListAndCarryTheTagsTheTileTimerParses()
         {
             using (var app = new App("-s"))
