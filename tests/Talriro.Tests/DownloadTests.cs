@@ -20,7 +20,7 @@ namespace Talriro.Tests
         [Fact]
         public void TwoClickedTilesDownloadOneAfterTheOther()
         {
-            using (var app = GalleryTests.Started())
+            using (var app = GalleryTests.Started("@1480009999#1$4%(2)zzz\n"))
             {
                 GalleryTests.Click(app, 2);
                 var first = GalleryTests.Tile(app, 2, "1480000201");
@@ -37,7 +37,7 @@ namespace Talriro.Tests
                 Assert.Equal("", app.Get<RichTextBox>("richTextBox_DownWait").Text.Trim());
                 Assert.True(bar.IsDisposed);
                 string history = File.ReadAllText(app.File("Data\\DataClass12.txt"));
-                Assert.Contains("@1480000201#0$", history);
+                Assert.Contains("zzz\n@1480000201#0$", history);
                 Assert.Contains("@1480000202#0$", history);
             }
         }

@@ -9,9 +9,13 @@ namespace Talriro.Tests
     public class GalleryTests
     {
         /// <summary>The stand-in server's lists as local lists, the program started and shown.</summary>
-        internal static App Started()
+        internal static App Started(string favourites = null)
         {
             var app = new App("-s");
+            if (favourites != null)
+            {
+                File.WriteAllText(app.File("Data\\DataClass12.txt"), favourites);
+            }
             for (int id = 1; id <= 11; id++)
             {
                 File.Copy(Path.Combine(App.RepoRoot, "stubs", "www", "server.wallpaper.example", "DataClass" + id + "Up.zip"), app.File("Data\\DataClass" + id + ".txt"));
