@@ -67,7 +67,7 @@ namespace Talriro.Tests
             server.BeginErrorReadLine();
             WebRequest.DefaultWebProxy = new WebProxy("http://localhost:" + port);
             // Forms disposed in the middle of their preview loads leave those connections open.
-            ServicePointManager.DefaultConnectionLimit = 100;
+            ServicePointManager.DefaultConnectionLimit = 1000;
             AppDomain.CurrentDomain.ProcessExit += (s, e) => server.Kill();
         }
 
