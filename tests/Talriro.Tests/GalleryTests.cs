@@ -141,8 +141,11 @@ namespace Talriro.Tests
                 var button = app.Get<Button[,]>("ButtonLove_Array")[app.Get<int>("FrameTagId"), app.Get<int>("InFrameTagId")];
                 int changes = 0;
                 button.VisibleChanged += (s, e) => changes++;
+                var home = Cursor.Position;
                 Cursor.Position = button.PointToScreen(new System.Drawing.Point(5, 5));
                 app.Call("PicNew_MouseLeave", tile, EventArgs.Empty);
+                // A pointer left on a later test's tiles would keep raising their hover events.
+                Cursor.Position = home;
                 Assert.Equal(0, changes);
                 Assert.True(button.Visible);
             }
