@@ -73,7 +73,8 @@ namespace Talriro.Tests
             using (var app = GalleryTests.Started())
             {
                 Press(app, GalleryTests.Tile(app, 1, "1480000201"));
-                Assert.True(app.Pump(() => File.Exists(app.File("Data\\max\\1480000201.dat")), 20));
+                // The transfer waits until the featured tab's preview queue is down to three.
+                Assert.True(app.Pump(() => File.Exists(app.File("Data\\max\\1480000201.dat")), 90));
                 GalleryTests.Click(app, 12);
                 var favourite = GalleryTests.Tile(app, 12, "1480000201");
                 int id = int.Parse(favourite.Name);
