@@ -6,7 +6,8 @@ namespace BitmapRegionTest
 {
     /// <summary>
     /// Gives a control the bitmap as its picture and cuts its region to the bitmap's
-    /// non-transparent pixels, so only the painted part shows and takes clicks.
+    /// non-transparent pixels, so only the painted part shows and takes clicks. The picture and
+    /// region it replaces are released, as callers hand in a new bitmap on every call.
     /// </summary>
     public class BitmapRegion
     {
@@ -18,6 +19,8 @@ namespace BitmapRegionTest
             }
             control.Width = bitmap.Width;
             control.Height = bitmap.Height;
+            Image oldImage = control.BackgroundImage;
+            Region oldRegion = control.Region;
             control.BackgroundImage = bitmap;
             Region region = null;
             List<Rectangle> band = new List<Rectangle>();
@@ -59,6 +62,14 @@ namespace BitmapRegionTest
                 band = runs;
             }
             control.Region = region ?? new Region(Rectangle.Empty);
+            if (oldImage != null && oldImage != bitmap)
+            {
+                oldImage.Dispose();
+            }
+            if (oldRegion != null)
+            {
+                oldRegion.Dispose();
+            }
         }
     }
 }

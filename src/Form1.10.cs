@@ -508,8 +508,7 @@ namespace Talriro
 
         /// <summary>
         /// GIF download reconnect: a preview download that is still marked busy on the 30th tick
-        /// (a request that failed before DownloadFile could clear the mark) is let go, so the
-        /// next tile can start.
+        /// (a transfer that hangs without ending) is let go, so the next tile can start.
         /// </summary>
         private void timer_Error_Tick(object sender, EventArgs e)
         {

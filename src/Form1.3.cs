@@ -120,13 +120,14 @@ namespace Talriro
             richTextBox_SaveData.Clear();
 
             // PicLoveClass 12 is the favourites class. Only then is DataClass12.txt reloaded from
-            // disk, so the removal below works on the saved copy.
+            // disk, into both boxes, so the removal below works on the saved copy.
             if (PicLoveClass == 12)
             {
                 tempfile = StrPath + "\\Data\\DataClass12.txt";
                 if (File.Exists(tempfile))
                 {
-                    richTextBox_AllData12.LoadFile(tempfile, RichTextBoxStreamType.PlainText);
+                    LoadList(richTextBox_AllData12, "DataClass12.txt");
+                    LoadList(richTextBox_SaveData, "DataClass12.txt");
                 }
             }
             try
@@ -353,8 +354,8 @@ namespace Talriro
                         try
                         {
                             // The pending add entry for this id is no longer needed once the
-                            // record exists, so it is removed.
-                            richTextBox_AddData.Text = richTextBox_AddData.Text.Replace(InFrameTagCRC32ID.ToString(), "");
+                            // record exists, so its whole line is removed.
+                            richTextBox_AddData.Text = Regex.Replace(richTextBox_AddData.Text, "@" + InFrameTagCRC32ID + "#[^\n]*", "");
                             richTextBox_AddData.Text = Regex.Replace(richTextBox_AddData.Text, @"(?s)\n\s*\n", "\n");
                             richTextBox_AddData.Text = Regex.Replace(richTextBox_AddData.Text, @"(?s)\n\s*\n", "");
                         }

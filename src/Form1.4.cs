@@ -441,6 +441,8 @@ namespace Talriro
             }
             catch (Exception)
             {
+                // A request that fails ends as a cancelled download, so its temp file is not kept.
+                e.Cancel = true;
             }
         }
         /// <summary>

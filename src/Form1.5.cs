@@ -320,9 +320,17 @@ namespace Talriro
 
                             bw.ReportProgress((int)total);//报告进度
 }
+                            else
+                            {
+                                // Another download has the line; this one waits without spinning.
+                                System.Threading.Thread.Sleep(100);
+                            }
                         }
                         catch (Exception)
                         {
+                            // A failed read or write ends the transfer as a cancelled one.
+                            e.Cancel = true;
+                            break;
                         }
                     }    
                     try
@@ -330,6 +338,7 @@ namespace Talriro
                         bw.CancelAsync();//取消操作
                         SaveTo.Close();
                         ReadFrom.Close();
+                        httpresponse.Close();
                     }
                     catch (Exception)
                     {
@@ -339,6 +348,7 @@ namespace Talriro
             catch (Exception)
             {
                 bw.CancelAsync();//取消操作
+                e.Cancel = true;
             }
 
         }
@@ -440,7 +450,8 @@ namespace Talriro
             catch
             {
             }
-            if (DataSave.IndexOf("_temp") > -1)
+            // Only a list that arrived whole takes its final name.
+            if (DataSave.IndexOf("_temp") > -1 && !e.Cancelled)
             {
                 try
                 {

@@ -878,6 +878,7 @@ namespace Talriro
                         }
                         catch (Exception){ }
                     }
+                    regRead.Close();
 
                 }
 

@@ -103,6 +103,7 @@ namespace Talriro
                     try
                     {
                         BackgroundWorker_Array[0] = new BackgroundWorker();
+                        BackgroundWorker_Array[0].WorkerReportsProgress = true;
                         BackgroundWorker_Array[0].WorkerSupportsCancellation = true;
                         BackgroundWorker_Array[0].DoWork += BackgroundWorker_Array_DoWork;
                         BackgroundWorker_Array[0].RunWorkerAsync("@" + servers[i] + "/wait.zip#" + DataPath + "\\Tempory\\wait.zip$0%wait^");

@@ -122,6 +122,8 @@ namespace Talriro
             MD5 md5 = new MD5CryptoServiceProvider();
             md5.Initialize();
             long offset = 0;
+            // An empty file has no block for the loop, so its hash is finished here.
+            if (fs.Length == 0) md5.TransformFinalBlock(buffer, 0, 0);
             // Example: a 2,621,440-byte file gives blocks of 1,048,576 and 1,048,576, then a final
             // 524,288-byte block that goes to TransformFinalBlock.
             while (offset < fs.Length)
@@ -386,19 +388,23 @@ namespace Talriro
         private void DownloadFile(string URL, string filename, object sender, DoWorkEventArgs e, ref bool Gifflag, ref int filelength, int SendConnectID, string SendCRC32ID)
         {
             BackgroundWorker bw = sender as BackgroundWorker;
-            HttpWebRequest re = (HttpWebRequest)WebRequest.Create(URL);
-            HttpWebResponse res = (HttpWebResponse)re.GetResponse();
+            HttpWebResponse res = null;
 
             try
             {
+                HttpWebRequest re = (HttpWebRequest)WebRequest.Create(URL);
+                res = (HttpWebResponse)re.GetResponse();
 
                 // The "@id#crc$" line is added only once for each connection id, so retries do not
-                // duplicate it.
-                if (richTextBox_DownGif.Text.IndexOf("@" + SendConnectID.ToString() + "#") == -1)
+                // duplicate it. The list is the UI thread's, so the line is added there.
+                BeginInvoke((MethodInvoker)delegate
                 {
+                    if (richTextBox_DownGif.Text.IndexOf("@" + SendConnectID.ToString() + "#") == -1)
+                    {
 
-                    richTextBox_DownGif.AppendText("@" + SendConnectID.ToString() + "#" + SendCRC32ID.ToString() + "$\n");
-                }
+                        richTextBox_DownGif.AppendText("@" + SendConnectID.ToString() + "#" + SendCRC32ID.ToString() + "$\n");
+                    }
+                });
 
                 // Later matches override earlier ones, so a path segment such as "/3/" wins over
                 // "wait.zip". "/10/" and "/11/" do not contain "/1/", so they do not collide with
@@ -424,11 +430,11 @@ namespace Talriro
                 if (filelength >= 1000 & mc == 12)
                 {
                     int start = URL.LastIndexOf("/");
-                    textBox_Server.Text = URL.Substring(0, start);
+                    BeginInvoke((MethodInvoker)delegate { textBox_Server.Text = URL.Substring(0, start); });
 
                 }
                 // An empty response writes no file. It only counts toward PicDownNum, and the 30th
-                // such response turns on timer_Select.
+                // such response turns on timer_Select, on the UI thread where its ticks run.
                 if (res.ContentLength != 0)
                 {
 
@@ -476,7 +482,9 @@ namespace Talriro
 							}
 							catch (Exception)
 							{
-								continue;
+								// A failed read or write ends the transfer; the bytes in hand are not written again.
+								e.Cancel = true;
+								break;
 
 							}
 
@@ -497,6 +505,7 @@ namespace Talriro
 								GifDownlength[SendConnectID] = 0;
 								bw.CancelAsync();
 								e.Cancel = true;
+								stream2.Close();
 								File.Delete(filename);
 								break;
 							}
@@ -522,8 +531,11 @@ namespace Talriro
 				{
 					try
 					{
-						PicDownNum++;
-						if (PicDownNum >= 30) { timer_Select.Enabled = true; }
+						BeginInvoke((MethodInvoker)delegate
+						{
+							PicDownNum++;
+							if (PicDownNum >= 30) { timer_Select.Enabled = true; }
+						});
 					}
 					catch (Exception)
 					{
@@ -543,6 +555,10 @@ namespace Talriro
 				catch (Exception)
 				{
 				}
+			}
+			if (res != null)
+			{
+				res.Close();
 			}
 			// Resets the busy flag on every path out, including failures.
 			PicDownGifIng = 0;
@@ -646,7 +662,9 @@ namespace Talriro
 							}
 							catch (Exception)
 							{
-								continue;
+								// A failed read or write ends the transfer; the bytes in hand are not written again.
+								e.Cancel = true;
+								break;
 
 							}
 						}
@@ -655,6 +673,7 @@ namespace Talriro
 							try
 							{
 								Application.DoEvents();
+								System.Threading.Thread.Sleep(100);
 							}
 							catch (Exception)
 							{
@@ -675,7 +694,7 @@ namespace Talriro
 				}
 				else
 				{
-					timer_Select.Enabled = true;
+					BeginInvoke((MethodInvoker)delegate { timer_Select.Enabled = true; });
 				}
 
 
@@ -685,11 +704,14 @@ namespace Talriro
 				try
 				{
 					bw.CancelAsync();
+					// A failed transfer is a cancelled one, so its partial file is not kept.
+					e.Cancel = true;
 				}
 				catch (Exception)
 				{
 				}
 			}
+			res.Close();
 		}
 
 
@@ -868,6 +890,7 @@ namespace Talriro
 				{
 					rSubKey.DeleteSubKeyTree(name);
 				}
+			rSubKey.Close();
 		}
 		//禁用URL导航键盘左右键的声音（上一页和下一页）
 		private static void DisableClickSounds()

@@ -117,6 +117,23 @@ namespace Talriro.Tests
             return true;
         }
 
+        /// <summary>
+        /// Runs one of the program's DoWork handlers on a worker set up as the program sets up its
+        /// own; the completed arguments, or null when it did not end in the time.
+        /// </summary>
+        public System.ComponentModel.RunWorkerCompletedEventArgs Work(string doWork, string argument, int seconds = 20)
+        {
+            var worker = new System.ComponentModel.BackgroundWorker { WorkerReportsProgress = true, WorkerSupportsCancellation = true };
+            System.ComponentModel.RunWorkerCompletedEventArgs done = null;
+            worker.DoWork += (s, e) => Call(doWork, s, e);
+            worker.RunWorkerCompleted += (s, e) => done = e;
+            worker.RunWorkerAsync(argument);
+            Pump(() => done != null, seconds);
+            // A worker still looping would go on through the later tests.
+            worker.CancelAsync();
+            return done;
+        }
+
         public void Dispose()
         {
             // Workers still looping on a transfer would hold the proxy's connections.

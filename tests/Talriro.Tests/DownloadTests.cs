@@ -57,6 +57,10 @@ namespace Talriro.Tests
                 int id = int.Parse(tile.Name);
                 Assert.True(app.Pump(() => app.Get<System.ComponentModel.BackgroundWorker[]>("BackgroundWorker_Vod")[id] != null, 10));
                 var bar = app.Get<ProgressBar[]>("ProgressBar_Vod")[id];
+                // The held transfer waits without spinning.
+                var cpu = System.Diagnostics.Process.GetCurrentProcess().TotalProcessorTime;
+                app.Pump(() => false, 3);
+                Assert.True((System.Diagnostics.Process.GetCurrentProcess().TotalProcessorTime - cpu).TotalSeconds < 1.5);
                 app.Call("ButtonStop_Array_MouseDown", app.Get<Button[]>("ButtonStop_Array")[id], LeftClick);
                 loads.Items.Clear();
                 app.Pump(() => false, 5);
@@ -64,6 +68,26 @@ namespace Talriro.Tests
                 Assert.False(File.Exists(app.File("Data\\max\\1480000203.dat")));
                 Assert.False(File.Exists(app.File("Tempory\\1480000203_temp.dat")));
                 Assert.Equal("", app.Get<RichTextBox>("richTextBox_DownWait").Text.Trim());
+            }
+        }
+
+        [Fact]
+        public void ARefusedOrUnwritableDownloadEndsCancelledAndKeepsNoFile()
+        {
+            using (var app = GalleryTests.Started())
+            {
+                GalleryTests.Click(app, 2);
+                var tile = GalleryTests.Tile(app, 2, "1480000201");
+                // A transfer cut off in an earlier run left its part behind; this server lacks the file.
+                File.WriteAllText(app.File("Tempory\\1480000201_temp.dat"), "part");
+                app.Get<TextBox>("textBox_Server").Text = "http://img2.wallpaper.example";
+                Press(app, tile);
+                Assert.True(app.Pump(() => !File.Exists(app.File("Tempory\\1480000201_temp.dat")), 20));
+                Assert.False(File.Exists(app.File("Data\\max\\1480000201.dat")));
+
+                var full = app.Work("BackgroundWorker_VOD_DoWork", "@http://img1.wallpaper.example/2/1480000202.dat#/dev/full$2%1480000202^");
+                Assert.NotNull(full);
+                Assert.True(full.Cancelled);
             }
         }
 

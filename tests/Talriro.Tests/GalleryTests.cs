@@ -63,6 +63,12 @@ namespace Talriro.Tests
                 Assert.Equal(built, panels[2].Controls.Count);
                 Assert.Equal(timers, app.Get<int>("TimerNewId2"));
                 Assert.False(app.Get<Timer>("timer_wait").Enabled);
+
+                // Each tick gives the download marker a new picture; the one it replaces is released.
+                var marker = app.Get<Button[]>("ButtonYesDown_Array")[int.Parse(Tile(app, 2, keys[0]).Name)];
+                var old = marker.BackgroundImage;
+                Assert.True(app.Pump(() => marker.BackgroundImage != old, 5));
+                Assert.Throws<ArgumentException>(() => old.Width);
             }
         }
 
@@ -184,6 +190,37 @@ namespace Talriro.Tests
                 Assert.EndsWith("%Run^1&NOA1B", Convert.ToString(timers[12, 1].Tag));
                 Assert.Equal(4, app.Get<int>("TimerNewId1"));
             }
+        }
+
+        [Fact]
+        public void PreviewDownloadsThatAreRefusedCannotBeWrittenOrComeBackEmptyEnd()
+        {
+            using (var app = new App("-s"))
+            {
+                app.Form.Show();
+                app.Set("PicDownGifIng", 1);
+                Assert.NotNull(app.Work("BackgroundWorker_Array_DoWork", "@http://img1.wallpaper.example/2/1480009999.gif#" + app.File("Tempory\\1480009999_temp.gif") + "$1%1480009999^"));
+                Assert.Equal(0, app.Get<int>("PicDownGifIng"));
+
+                Assert.NotNull(app.Work("BackgroundWorker_Array_DoWork", "@http://img1.wallpaper.example/2/1480000201.dat#/dev/full$1%1480000201^"));
+
+                // The thirtieth empty answer starts the server choice again.
+                var select = app.Get<Timer>("timer_Select");
+                select.Enabled = false;
+                select.Interval = 100;
+                app.Set("ReplaceServer", false);
+                app.Set("PicDownNum", 29);
+                Assert.NotNull(app.Work("BackgroundWorker_Array_DoWork", "@http://img1.wallpaper.example/empty.gif#" + app.File("Tempory\\empty.gif") + "$1%empty^"));
+                Assert.True(app.Pump(() => app.Get<bool>("ReplaceServer"), 5));
+            }
+        }
+
+        [Fact]
+        public void AnEmptyFileHasTheMd5OfNoBytes()
+        {
+            string path = Path.GetTempFileName();
+            Assert.Equal("D41D8CD98F00B204E9800998ECF8427E", Form1.MD5File(path));
+            File.Delete(path);
         }
 
         [Fact]

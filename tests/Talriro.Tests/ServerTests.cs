@@ -52,6 +52,44 @@ namespace Talriro.Tests
         }
 
         [Fact]
+        public void AListTheServerRefusesIsReportedAsFailed()
+        {
+            using (var app = new App("-s"))
+            {
+                app.Form.Show();
+                app.Set("NowUpdata", "YES");
+                app.Get<RichTextBox>("richTextBox_DataClass").Text = "DataClass99Up";
+                app.Tick("timer_Data");
+                WaitWorker(app, "backgroundWorker_Data");
+                Assert.Equal("下载失败！", app.Get<string>("str"));
+                Assert.Equal(10000, app.Get<Timer>("timer_Data").Interval);
+            }
+        }
+
+        [Fact]
+        public void AListHeldBackByPreviewLoadsWaitsWithoutSpinningAndThenArrives()
+        {
+            using (var app = new App("-s"))
+            {
+                app.Form.Show();
+                app.Set("NowUpdata", "YES");
+                app.Get<RichTextBox>("richTextBox_DataClass").Text = "DataClass5Up";
+                // More than ten preview loads in the list hold the transfer back.
+                var loads = app.Get<ListBox>("listBox_ImageLocation");
+                loads.Items.AddRange(new object[] { "1", "2", "3", "4", "5", "6", "7", "8", "9", "10", "11" });
+                app.Get<Timer>("timer_DelImageNet").Enabled = false;
+                app.Tick("timer_Data");
+                app.Pump(() => false, 1);
+                var cpu = System.Diagnostics.Process.GetCurrentProcess().TotalProcessorTime;
+                app.Pump(() => false, 3);
+                Assert.True((System.Diagnostics.Process.GetCurrentProcess().TotalProcessorTime - cpu).TotalSeconds < 1.5);
+                loads.Items.Clear();
+                WaitWorker(app, "backgroundWorker_Data");
+                Assert.Equal("下载成功！", app.Get<string>("str"));
+            }
+        }
+
+        [Fact]
         public void ListUpdateIsTakenOnlyWithNewVersionAndEnd()
         {
             using (var app = new App("-s"))
@@ -81,6 +119,7 @@ namespace Talriro.Tests
         {
             using (var app = new App("-s"))
             {
+                app.Form.Show();
                 app.Set("Strserver01", "http://img2.wallpaper.example");
                 app.Set("Strserver02", "http://img1.wallpaper.example");
                 var first = app.Get<PictureBox>("pictureBox_Server01");
