@@ -322,7 +322,7 @@ namespace Talriro
 }
                             else
                             {
-                                // Another download has the line; this one waits without spinning.
+                                // Wallpaper downloads and preview loads go first; this one waits without spinning.
                                 System.Threading.Thread.Sleep(100);
                             }
                         }
@@ -450,7 +450,7 @@ namespace Talriro
             catch
             {
             }
-            // Only a list that arrived whole takes its final name.
+            // Only a download that ended whole takes its final name.
             if (DataSave.IndexOf("_temp") > -1 && !e.Cancelled)
             {
                 try

@@ -605,7 +605,8 @@ namespace Talriro
 
 		/// <summary>
 		/// Same streaming loop as DownloadFile, but used for videos: data is written only while the
-		/// image list holds 3 items or fewer, and the loop otherwise waits by pumping messages.
+		/// image list holds 3 items or fewer, and the loop otherwise waits by pumping messages, a
+		/// tenth of a second at a time.
 		/// </summary>
 		private void VodDownloadFile(string URL, string filename, object sender, DoWorkEventArgs e, ref bool flag, ref int filelength, int SendConnectID, string SendCRC32ID)
 		{
