@@ -62,14 +62,8 @@ namespace BitmapRegionTest
                 band = runs;
             }
             control.Region = region ?? new Region(Rectangle.Empty);
-            if (oldImage != null && oldImage != bitmap)
-            {
-                oldImage.Dispose();
-            }
-            if (oldRegion != null)
-            {
-                oldRegion.Dispose();
-            }
+            oldImage?.Dispose();
+            oldRegion?.Dispose();
         }
     }
 }
