@@ -118,6 +118,49 @@ namespace Talriro.Tests
         }
 
         /// <summary>
+        /// Pumps for the time; true when a thread but this one (the form's) spent a third of it
+        /// on the CPU, as a spinning wait does. The whole process's time would count the form too.
+        /// </summary>
+        public bool Spins(int seconds)
+        {
+            var before = ThreadTicks();
+            Pump(() => false, seconds);
+            foreach (var thread in ThreadTicks())
+            {
+                long start;
+                before.TryGetValue(thread.Key, out start);
+                if (thread.Value - start > seconds * 100 / 3)
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        /// <summary>CPU ticks (1/100 s) of each thread but this one, from /proc.</summary>
+        private static System.Collections.Generic.Dictionary<string, long> ThreadTicks()
+        {
+            var ticks = new System.Collections.Generic.Dictionary<string, long>();
+            string self = System.IO.File.ReadAllText("/proc/thread-self/stat").Split(' ')[0];
+            foreach (string task in Directory.GetDirectories("/proc/self/task"))
+            {
+                try
+                {
+                    string[] stat = System.IO.File.ReadAllText(task + "/stat").Split(')')[1].Split(' ');
+                    if (Path.GetFileName(task) != self)
+                    {
+                        ticks[Path.GetFileName(task)] = long.Parse(stat[12]) + long.Parse(stat[13]);
+                    }
+                }
+                catch (IOException)
+                {
+                    // The thread ended between the listing and the read.
+                }
+            }
+            return ticks;
+        }
+
+        /// <summary>
         /// Runs one of the program's DoWork handlers on a worker set up as the program sets up its
         /// own; the completed arguments, or null when it did not end in the time.
         /// </summary>

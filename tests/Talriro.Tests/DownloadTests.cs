@@ -58,9 +58,7 @@ namespace Talriro.Tests
                 Assert.True(app.Pump(() => app.Get<System.ComponentModel.BackgroundWorker[]>("BackgroundWorker_Vod")[id] != null, 10));
                 var bar = app.Get<ProgressBar[]>("ProgressBar_Vod")[id];
                 // The held transfer waits without spinning.
-                var cpu = System.Diagnostics.Process.GetCurrentProcess().TotalProcessorTime;
-                app.Pump(() => false, 3);
-                Assert.True((System.Diagnostics.Process.GetCurrentProcess().TotalProcessorTime - cpu).TotalSeconds < 1.5);
+                Assert.False(app.Spins(3));
                 app.Call("ButtonStop_Array_MouseDown", app.Get<Button[]>("ButtonStop_Array")[id], LeftClick);
                 loads.Items.Clear();
                 app.Pump(() => false, 5);

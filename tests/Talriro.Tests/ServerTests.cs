@@ -14,29 +14,6 @@ namespace Talriro.Tests
             app.Pump(() => false, 1);
         }
 
-        /// <summary>CPU ticks of each thread but this one (the form's), from /proc.</summary>
-        private static System.Collections.Generic.Dictionary<string, long> WorkerTicks()
-        {
-            var ticks = new System.Collections.Generic.Dictionary<string, long>();
-            string self = File.ReadAllText("/proc/thread-self/stat").Split(' ')[0];
-            foreach (string task in Directory.GetDirectories("/proc/self/task"))
-            {
-                try
-                {
-                    string[] stat = File.ReadAllText(task + "/stat").Split(')')[1].Split(' ');
-                    if (Path.GetFileName(task) != self)
-                    {
-                        ticks[Path.GetFileName(task)] = long.Parse(stat[12]) + long.Parse(stat[13]);
-                    }
-                }
-                catch (IOException)
-                {
-                    // The thread ended between the listing and the read.
-                }
-            }
-            return ticks;
-        }
-
         [Fact]
         public void ServerListWorkingServerAndListsArriveFromTheStandInServer()
         {
@@ -103,15 +80,7 @@ namespace Talriro.Tests
                 app.Get<Timer>("timer_DelImageNet").Enabled = false;
                 app.Tick("timer_Data");
                 app.Pump(() => false, 1);
-                var before = WorkerTicks();
-                app.Pump(() => false, 3);
-                // A spinning worker spends most of the 3 s (300 ticks) on its own thread.
-                foreach (var thread in WorkerTicks())
-                {
-                    long start;
-                    before.TryGetValue(thread.Key, out start);
-                    Assert.True(thread.Value - start < 100, thread.Key);
-                }
+                Assert.False(app.Spins(3));
                 loads.Items.Clear();
                 WaitWorker(app, "backgroundWorker_Data");
                 Assert.Equal("下载成功！", app.Get<string>("str"));
