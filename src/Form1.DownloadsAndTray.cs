@@ -71,55 +71,46 @@ namespace Talriro
                     string strTag = System.Convert.ToString(PictureBoxImage.Tag);
                     //@PicIdArray#远程图Id$boxtag%
                     //提取PicId
-                    string srtTag0966_Part1 = strTag;
                     // The tag is a chain of fields, each opened by its own marker character, read
                     // as "text after the first marker up to the next closing marker". For
                     // "@3#12$1%" this gives PicId 3, and the next block gives Vodid 12. IndexOf
                     // always takes the first occurrence, so no field value may contain any marker
                     // character. If a closing marker is missing, Substring gets -1 and throws, the
                     // outer catch swallows it, and the click does nothing.
-                    string srtTag0966_Part2 = srtTag0966_Part1.Substring(srtTag0966_Part1.IndexOf('@') + 1);
-                    string srtTag0966_Part3 = srtTag0966_Part2.Substring(0, srtTag0966_Part2.IndexOf('#'));
-                    int PicId_Ret = int.Parse(srtTag0966_Part3);
+                    string strPicIdTail = strTag.Substring(strTag.IndexOf('@') + 1);
+                    string strPicId = strPicIdTail.Substring(0, strPicIdTail.IndexOf('#'));
+                    int PicId_Ret = int.Parse(strPicId);
                     //提取Vodid
-                    string srtTag01212_Part1 = strTag;
-                    string srtTag01212_Part2 = srtTag01212_Part1.Substring(srtTag01212_Part1.IndexOf('#') + 1);
-                    string srtTag01212_Part3 = srtTag01212_Part2.Substring(0, srtTag01212_Part2.IndexOf('$'));
-                    long Vodid_Ret = long.Parse(srtTag01212_Part3);
+                    string strVodidTail = strTag.Substring(strTag.IndexOf('#') + 1);
+                    string strVodid = strVodidTail.Substring(0, strVodidTail.IndexOf('$'));
+                    long Vodid_Ret = long.Parse(strVodid);
                     //提取远程下载DES{
-                    string srtTag20140620_Part1 = strTag;
                     // The download key sits between ')' and '-'. Because ')' also closes the
                     // panely field, the key must follow that field in the tag, so the first ')' is
                     // the one in front of it.
-                    string srtTag20140620_Part2 = srtTag20140620_Part1.Substring(srtTag20140620_Part1.IndexOf(')') + 1);
-                    string srtTag20140620_Part3 = srtTag20140620_Part2.Substring(0, srtTag20140620_Part2.IndexOf('-'));
-                    string Vodid_Ret_DES = srtTag20140620_Part3;
+                    string strDesTail = strTag.Substring(strTag.IndexOf(')') + 1);
+                    string Vodid_Ret_DES = strDesTail.Substring(0, strDesTail.IndexOf('-'));
                     //}提取远程下载DES
                     //提取远程下载Top{
-                    string srtTag20130706_Part1 = strTag;
                     // Width, height and panel offset are chained as &width*height^x(y), and each
                     // field ends where the next one starts. Reordering them in the tag breaks all
                     // four parses.
-                    string srtTag20130706_Part2 = srtTag20130706_Part1.Substring(srtTag20130706_Part1.IndexOf('&') + 1);
-                    string srtTag20130706_Part3 = srtTag20130706_Part2.Substring(0, srtTag20130706_Part2.IndexOf('*'));
-                    int PicWidth = int.Parse(srtTag20130706_Part3);
-                    string srtTag20130706z_Part1 = strTag;
-                    string srtTag20130706z_Part2 = srtTag20130706z_Part1.Substring(srtTag20130706z_Part1.IndexOf('*') + 1);
-                    string srtTag20130706z_Part3 = srtTag20130706z_Part2.Substring(0, srtTag20130706z_Part2.IndexOf('^'));
-                    int PicHeight = int.Parse(srtTag20130706z_Part3);
-                    string srtTag201307060_Part1 = strTag;
-                    string srtTag201307060_Part2 = srtTag201307060_Part1.Substring(srtTag201307060_Part1.IndexOf('^') + 1);
-                    string srtTag201307060_Part3 = srtTag201307060_Part2.Substring(0, srtTag201307060_Part2.IndexOf('('));
-                    int panelx = int.Parse(srtTag201307060_Part3);
-                    string srtTag201307061_Part1 = strTag;
-                    string srtTag201307061_Part2 = srtTag201307061_Part1.Substring(srtTag201307061_Part1.IndexOf('(') + 1);
-                    string srtTag201307061_Part3 = srtTag201307061_Part2.Substring(0, srtTag201307061_Part2.IndexOf(')'));
-                    int panely = int.Parse(srtTag201307061_Part3);
+                    string strWidthTail = strTag.Substring(strTag.IndexOf('&') + 1);
+                    string strWidth = strWidthTail.Substring(0, strWidthTail.IndexOf('*'));
+                    int PicWidth = int.Parse(strWidth);
+                    string strHeightTail = strTag.Substring(strTag.IndexOf('*') + 1);
+                    string strHeight = strHeightTail.Substring(0, strHeightTail.IndexOf('^'));
+                    int PicHeight = int.Parse(strHeight);
+                    string strPanelXTail = strTag.Substring(strTag.IndexOf('^') + 1);
+                    string strPanelX = strPanelXTail.Substring(0, strPanelXTail.IndexOf('('));
+                    int panelx = int.Parse(strPanelX);
+                    string strPanelYTail = strTag.Substring(strTag.IndexOf('(') + 1);
+                    string strPanelY = strPanelYTail.Substring(0, strPanelYTail.IndexOf(')'));
+                    int panely = int.Parse(strPanelY);
                     //}提取远程下载Top
                     //提取标示Useage
-                    string srtTag03064_Part1 = strTag;
-                    string srtTag03064_Part2 = srtTag03064_Part1.Substring(srtTag03064_Part1.IndexOf('$') + 1);
-                    string srtTag03064_Part3 = srtTag03064_Part2.Substring(0, srtTag03064_Part2.IndexOf('%'));
+                    string strUseageTail = strTag.Substring(strTag.IndexOf('$') + 1);
+                    string strUseage = strUseageTail.Substring(0, strUseageTail.IndexOf('%'));
 
                     //提取图Picbox
                     if ((Pic[Vodid_Ret].Image == null) & (Pic[Vodid_Ret].ImageLocation == null))
@@ -326,21 +317,16 @@ namespace Talriro
 
                 string strTag = System.Convert.ToString(ButtonDown.Tag);
                 //@PicIdArray#远程图Id$boxtag%
-                string srtTag0966_Part1 = strTag;
-                string srtTag0966_Part2 = srtTag0966_Part1.Substring(srtTag0966_Part1.IndexOf('@') + 1);
-                string srtTag0966_Part3 = srtTag0966_Part2.Substring(0, srtTag0966_Part2.IndexOf('#'));
-                int PicId = int.Parse(srtTag0966_Part3);
+                string strPicIdTail = strTag.Substring(strTag.IndexOf('@') + 1);
+                string strPicId = strPicIdTail.Substring(0, strPicIdTail.IndexOf('#'));
+                int PicId = int.Parse(strPicId);
 
-                string srtTag01212_Part1 = strTag;
-                string srtTag01212_Part2 = srtTag01212_Part1.Substring(srtTag01212_Part1.IndexOf('#') + 1);
-                string srtTag01212_Part3 = srtTag01212_Part2.Substring(0, srtTag01212_Part2.IndexOf('$'));
-                string Vodid_Ret_Des = srtTag01212_Part3;
+                string strVodidTail = strTag.Substring(strTag.IndexOf('#') + 1);
+                string Vodid_Ret_Des = strVodidTail.Substring(0, strVodidTail.IndexOf('$'));
 
                 //获取标示Useage
-                string srtTag03064_Part1 = strTag;
-                string srtTag03064_Part2 = srtTag03064_Part1.Substring(srtTag03064_Part1.IndexOf('$') + 1);
-                string srtTag03064_Part3 = srtTag03064_Part2.Substring(0, srtTag03064_Part2.IndexOf('%'));
-                string Useage_Ret = srtTag03064_Part3;
+                string strUseageTail = strTag.Substring(strTag.IndexOf('$') + 1);
+                string Useage_Ret = strUseageTail.Substring(0, strUseageTail.IndexOf('%'));
 
                 try
                 {
@@ -406,36 +392,29 @@ namespace Talriro
         {
             try
             {
-                string DownPAram = (string)e.Argument;
+                string DownParam = (string)e.Argument;
                 Application.DoEvents();
-                //提取PicId
-                string srtTag0966_Part1 = DownPAram;
-                string srtTag0966_Part2 = srtTag0966_Part1.Substring(srtTag0966_Part1.IndexOf('@') + 1);
-                string srtTag0966_Part3 = srtTag0966_Part2.Substring(0, srtTag0966_Part2.IndexOf('#'));
-                string PicIdArray = srtTag0966_Part3.ToString();
+                //提取URL
+                string strURLTail = DownParam.Substring(DownParam.IndexOf('@') + 1);
+                string URL = strURLTail.Substring(0, strURLTail.IndexOf('#'));
 
-                //提取Vodid
-                string srtTag01212_Part1 = DownPAram;
-                string srtTag01212_Part2 = srtTag01212_Part1.Substring(srtTag01212_Part1.IndexOf('#') + 1);
-                string srtTag01212_Part3 = srtTag01212_Part2.Substring(0, srtTag01212_Part2.IndexOf('$'));
-                string Vodid = srtTag01212_Part3.ToString();
+                //提取保存路径
+                string strFileNameTail = DownParam.Substring(DownParam.IndexOf('#') + 1);
+                string filename = strFileNameTail.Substring(0, strFileNameTail.IndexOf('$'));
 
-                string srtTag0121212_Part1 = DownPAram;
-                string srtTag0121212_Part2 = srtTag0121212_Part1.Substring(srtTag0121212_Part1.IndexOf('$') + 1);
-                string srtTag0121212_Part3 = srtTag0121212_Part2.Substring(0, srtTag0121212_Part2.IndexOf('%'));
-                int Vodid_ClassId = int.Parse(srtTag0121212_Part3);
+                string strClassIdTail = DownParam.Substring(DownParam.IndexOf('$') + 1);
+                string strClassId = strClassIdTail.Substring(0, strClassIdTail.IndexOf('%'));
+                int Vodid_ClassId = int.Parse(strClassId);
 
                 // The connection flag is set before the call and passed by ref, so VodDownloadFile
                 // can change it while running.
                 VodConnect[Vodid_ClassId] = true;
 
                 //提取DES
-                string srtTag0606_Part1 = DownPAram;
-                string srtTag0606_Part2 = srtTag0606_Part1.Substring(srtTag0606_Part1.IndexOf('%') + 1);
-                string srtTag0606_Part3 = srtTag0606_Part2.Substring(0, srtTag0606_Part2.IndexOf('^'));
-                string Vodidhttp = srtTag0606_Part3.ToString();
+                string strCRC32IDTail = DownParam.Substring(DownParam.IndexOf('%') + 1);
+                string CRC32ID = strCRC32IDTail.Substring(0, strCRC32IDTail.IndexOf('^'));
 
-                VodDownloadFile(PicIdArray, Vodid, sender, e, ref VodConnect[Vodid_ClassId], ref filelength[Vodid_ClassId], Vodid_ClassId, Vodidhttp);
+                VodDownloadFile(URL, filename, sender, e, ref VodConnect[Vodid_ClassId], ref filelength[Vodid_ClassId], Vodid_ClassId, CRC32ID);
 
                 Application.DoEvents();
             }
