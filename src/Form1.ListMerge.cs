@@ -644,111 +644,111 @@ namespace Talriro
             try{
                 //安装程序光标
                 if (!File.Exists(StrPath + @"\Skin\wait01.bmp")){
-                    var pp = Properties.Resources.wait01;
-                    FileStream tmpf;
-                    tmpf = new FileStream(StrPath + @"\Skin\wait01.bmp", FileMode.CreateNew);
-                    tmpf.Write(pp, 0, pp.Length);
-                    tmpf.Close();
+                    var waitBytes = Properties.Resources.wait01;
+                    FileStream waitStream;
+                    waitStream = new FileStream(StrPath + @"\Skin\wait01.bmp", FileMode.CreateNew);
+                    waitStream.Write(waitBytes, 0, waitBytes.Length);
+                    waitStream.Close();
 
                 }
                 //安装程序光标
                 if (!File.Exists(StrPath + @"\Skin\wait02.bmp")){
 
-                    var pp = Properties.Resources.wait02;
-                    FileStream tmpf;
-                    tmpf = new FileStream(StrPath + @"\Skin\wait02.bmp", FileMode.CreateNew);
-                    tmpf.Write(pp, 0, pp.Length);
-                    tmpf.Close();
+                    var waitBytes = Properties.Resources.wait02;
+                    FileStream waitStream;
+                    waitStream = new FileStream(StrPath + @"\Skin\wait02.bmp", FileMode.CreateNew);
+                    waitStream.Write(waitBytes, 0, waitBytes.Length);
+                    waitStream.Close();
 
                 }
                 //安装程序光标
                 if (!File.Exists(StrPath + @"\Skin\wait03.bmp")){
-                    var pp = Properties.Resources.wait03;
-                    FileStream tmpf;
-                    tmpf = new FileStream(StrPath + @"\Skin\wait03.bmp", FileMode.CreateNew);
-                    tmpf.Write(pp, 0, pp.Length);
-                    tmpf.Close();
+                    var waitBytes = Properties.Resources.wait03;
+                    FileStream waitStream;
+                    waitStream = new FileStream(StrPath + @"\Skin\wait03.bmp", FileMode.CreateNew);
+                    waitStream.Write(waitBytes, 0, waitBytes.Length);
+                    waitStream.Close();
 
                 }
                 //安装程序光标
                 if (!File.Exists(StrPath + @"\Skin\wait04.bmp")){
-                    var pp = Properties.Resources.wait04;
-                    FileStream tmpf;
-                    tmpf = new FileStream(StrPath + @"\Skin\wait04.bmp", FileMode.CreateNew);
-                    tmpf.Write(pp, 0, pp.Length);
-                    tmpf.Close();
+                    var waitBytes = Properties.Resources.wait04;
+                    FileStream waitStream;
+                    waitStream = new FileStream(StrPath + @"\Skin\wait04.bmp", FileMode.CreateNew);
+                    waitStream.Write(waitBytes, 0, waitBytes.Length);
+                    waitStream.Close();
 
                 }
                 //安装程序光标
                 if (!File.Exists(StrPath + @"\Skin\wait05.bmp")){
-                    var pp = Properties.Resources.wait05;
-                    FileStream tmpf;
-                    tmpf = new FileStream(StrPath + @"\Skin\wait05.bmp", FileMode.CreateNew);
-                    tmpf.Write(pp, 0, pp.Length);
-                    tmpf.Close();
+                    var waitBytes = Properties.Resources.wait05;
+                    FileStream waitStream;
+                    waitStream = new FileStream(StrPath + @"\Skin\wait05.bmp", FileMode.CreateNew);
+                    waitStream.Write(waitBytes, 0, waitBytes.Length);
+                    waitStream.Close();
 
                 }
                 //安装程序光标
                 if (!File.Exists(StrPath + @"\Skin\wait06.bmp")){
-                    var pp = Properties.Resources.wait06;
-                    FileStream tmpf;
-                    tmpf = new FileStream(StrPath + @"\Skin\wait06.bmp", FileMode.CreateNew);
-                    tmpf.Write(pp, 0, pp.Length);
-                    tmpf.Close();
+                    var waitBytes = Properties.Resources.wait06;
+                    FileStream waitStream;
+                    waitStream = new FileStream(StrPath + @"\Skin\wait06.bmp", FileMode.CreateNew);
+                    waitStream.Write(waitBytes, 0, waitBytes.Length);
+                    waitStream.Close();
 
                 }
                 //安装程序光标
                 if (!File.Exists(StrPath + @"\Skin\wait07.bmp")){
-                    var pp = Properties.Resources.wait07;
-                    FileStream tmpf;
-                    tmpf = new FileStream(StrPath + @"\Skin\wait07.bmp", FileMode.CreateNew);
-                    tmpf.Write(pp, 0, pp.Length);
-                    tmpf.Close();
+                    var waitBytes = Properties.Resources.wait07;
+                    FileStream waitStream;
+                    waitStream = new FileStream(StrPath + @"\Skin\wait07.bmp", FileMode.CreateNew);
+                    waitStream.Write(waitBytes, 0, waitBytes.Length);
+                    waitStream.Close();
 
                 }
                 //安装程序光标
                 if (!File.Exists(StrPath + @"\Skin\wait08.bmp")){
-                    var pp = Properties.Resources.wait08;
-                    FileStream tmpf;
-                    tmpf = new FileStream(StrPath + @"\Skin\wait08.bmp", FileMode.CreateNew);
-                    tmpf.Write(pp, 0, pp.Length);
-                    tmpf.Close();
+                    var waitBytes = Properties.Resources.wait08;
+                    FileStream waitStream;
+                    waitStream = new FileStream(StrPath + @"\Skin\wait08.bmp", FileMode.CreateNew);
+                    waitStream.Write(waitBytes, 0, waitBytes.Length);
+                    waitStream.Close();
 
                 }
                 //安装程序光标
                 if (!File.Exists(StrPath + @"\Skin\wait09.bmp")){
-                    var pp = Properties.Resources.wait09;
-                    FileStream tmpf;
-                    tmpf = new FileStream(StrPath + @"\Skin\wait09.bmp", FileMode.CreateNew);
-                    tmpf.Write(pp, 0, pp.Length);
-                    tmpf.Close();
+                    var waitBytes = Properties.Resources.wait09;
+                    FileStream waitStream;
+                    waitStream = new FileStream(StrPath + @"\Skin\wait09.bmp", FileMode.CreateNew);
+                    waitStream.Write(waitBytes, 0, waitBytes.Length);
+                    waitStream.Close();
 
                 }
                 //安装程序光标
                 if (!File.Exists(StrPath + @"\Skin\wait10.bmp")){
-                    var pp = Properties.Resources.wait10;
-                    FileStream tmpf;
-                    tmpf = new FileStream(StrPath + @"\Skin\wait10.bmp", FileMode.CreateNew);
-                    tmpf.Write(pp, 0, pp.Length);
-                    tmpf.Close();
+                    var waitBytes = Properties.Resources.wait10;
+                    FileStream waitStream;
+                    waitStream = new FileStream(StrPath + @"\Skin\wait10.bmp", FileMode.CreateNew);
+                    waitStream.Write(waitBytes, 0, waitBytes.Length);
+                    waitStream.Close();
 
                 }
                 //安装程序光标
                 if (!File.Exists(StrPath + @"\Skin\wait11.bmp")){
-                    var pp = Properties.Resources.wait11;
-                    FileStream tmpf;
-                    tmpf = new FileStream(StrPath + @"\Skin\wait11.bmp", FileMode.CreateNew);
-                    tmpf.Write(pp, 0, pp.Length);
-                    tmpf.Close();
+                    var waitBytes = Properties.Resources.wait11;
+                    FileStream waitStream;
+                    waitStream = new FileStream(StrPath + @"\Skin\wait11.bmp", FileMode.CreateNew);
+                    waitStream.Write(waitBytes, 0, waitBytes.Length);
+                    waitStream.Close();
 
                 }
                 //安装程序光标
                 if (!File.Exists(StrPath + @"\Skin\wait12.bmp")){
-                    var pp = Properties.Resources.wait12;
-                    FileStream tmpf;
-                    tmpf = new FileStream(StrPath + @"\Skin\wait12.bmp", FileMode.CreateNew);
-                    tmpf.Write(pp, 0, pp.Length);
-                    tmpf.Close();
+                    var waitBytes = Properties.Resources.wait12;
+                    FileStream waitStream;
+                    waitStream = new FileStream(StrPath + @"\Skin\wait12.bmp", FileMode.CreateNew);
+                    waitStream.Write(waitBytes, 0, waitBytes.Length);
+                    waitStream.Close();
 
                 }
             }

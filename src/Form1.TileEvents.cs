@@ -178,7 +178,7 @@ namespace Talriro
         #region 异步操作-后台下载显示图片-开始异步操作
         /// <summary>
         /// The worker argument has the form
-        /// "@&lt;type&gt;#&lt;count&gt;$&lt;picId&gt;%&lt;name&gt;^". Each field is cut from after
+        /// "@&lt;url&gt;#&lt;file&gt;$&lt;picId&gt;%&lt;crc32 id&gt;^". Each field is cut from after
         /// its opening mark up to the next mark. A missing mark makes IndexOf return -1, Substring
         /// throws, and the download is skipped silently.
         /// </summary>
@@ -187,22 +187,19 @@ namespace Talriro
             try
             {
                 string tag = (string)e.Argument;
-                string picType = tag.Substring(tag.IndexOf('@') + 1);
-                string StrPicType = picType.Substring(0, picType.IndexOf('#'));
-                string AGif = StrPicType;
-                string picCount = tag.Substring(tag.IndexOf('#') + 1);
-                string StrPicCount = picCount.Substring(0, picCount.IndexOf('$'));
-                string strPic = StrPicCount;
-                string picid = tag.Substring(tag.IndexOf('$') + 1);
-                string StrPicId = picid.Substring(0, picid.IndexOf('%'));
-                int Picid = int.Parse(StrPicId);
+                string strURLTail = tag.Substring(tag.IndexOf('@') + 1);
+                string URL = strURLTail.Substring(0, strURLTail.IndexOf('#'));
+                string strFileNameTail = tag.Substring(tag.IndexOf('#') + 1);
+                string filename = strFileNameTail.Substring(0, strFileNameTail.IndexOf('$'));
+                string strPicIdTail = tag.Substring(tag.IndexOf('$') + 1);
+                string strPicId = strPicIdTail.Substring(0, strPicIdTail.IndexOf('%'));
+                int Picid = int.Parse(strPicId);
                 // The connection flag for this picture is passed by ref, so DownloadFile can read
                 // and change it while it runs.
                 PicConnect[Picid] = true;
-                string picname = tag.Substring(tag.IndexOf('%') + 1);
-                string StrPicName = picname.Substring(0, picname.IndexOf('^'));
-                string strPicName = StrPicName;
-                DownloadFile(AGif, strPic, sender, e, ref PicConnect[Picid], ref filelength[0], Picid, strPicName);
+                string strCRC32IDTail = tag.Substring(tag.IndexOf('%') + 1);
+                string CRC32ID = strCRC32IDTail.Substring(0, strCRC32IDTail.IndexOf('^'));
+                DownloadFile(URL, filename, sender, e, ref PicConnect[Picid], ref filelength[0], Picid, CRC32ID);
             }
             catch (Exception) { }
         }
@@ -618,36 +615,31 @@ namespace Talriro
                 string tag = Convert.ToString(PicBox.Tag);
                 if (tag.LastIndexOf("Pic") >= 0)
                 {
-                    string starttag = tag;
-                    string strstarttag = starttag.Substring(starttag.IndexOf('@') + 1);
-                    string strFrameTagId = strstarttag.Substring(0, strstarttag.IndexOf('#'));
+                    string strFrameTagIdTail = tag.Substring(tag.IndexOf('@') + 1);
+                    string strFrameTagId = strFrameTagIdTail.Substring(0, strFrameTagIdTail.IndexOf('#'));
                     FrameTagId = int.Parse(strFrameTagId);
-                    string endtag = tag;
-                    string strendtag = endtag.Substring(endtag.IndexOf('#') + 1);
-                    string strPicboxTagIdd = strendtag.Substring(0, strendtag.IndexOf('$'));
-                    PicboxTagId = int.Parse(strPicboxTagIdd);
-                    string titletag = tag;
-                    string strtitletag = titletag.Substring(titletag.IndexOf('$') + 1);
-                    string strInFrameTagId = strtitletag.Substring(0, strtitletag.IndexOf('%'));
+                    string strPicboxTagIdTail = tag.Substring(tag.IndexOf('#') + 1);
+                    string strPicboxTagId = strPicboxTagIdTail.Substring(0, strPicboxTagIdTail.IndexOf('$'));
+                    PicboxTagId = int.Parse(strPicboxTagId);
+                    string strInFrameTagIdTail = tag.Substring(tag.IndexOf('$') + 1);
+                    string strInFrameTagId = strInFrameTagIdTail.Substring(0, strInFrameTagIdTail.IndexOf('%'));
                     InFrameTagId = int.Parse(strInFrameTagId);
-                    string strsetInFrameTagCRC32ID = tag;
-                    string strsetInFrameTagCRC32IDd = strsetInFrameTagCRC32ID.Substring(strsetInFrameTagCRC32ID.IndexOf(')') + 1);
-                    string sttsetInFrameTagCRC32ID = strsetInFrameTagCRC32IDd.Substring(0, strsetInFrameTagCRC32IDd.IndexOf('-'));
+                    string strInFrameTagCRC32IDTail = tag.Substring(tag.IndexOf(')') + 1);
+                    string strInFrameTagCRC32ID = strInFrameTagCRC32IDTail.Substring(0, strInFrameTagCRC32IDTail.IndexOf('-'));
                     // A CRC field or class field of "0" keeps the previous value instead of
                     // overwriting it.
-                    if (sttsetInFrameTagCRC32ID != "0")
+                    if (strInFrameTagCRC32ID != "0")
                     {
-                        InFrameTagCRC32ID = sttsetInFrameTagCRC32ID;
+                        InFrameTagCRC32ID = strInFrameTagCRC32ID;
                     }
                     // The like class is only read in classes 1 and 12.
                     if (ClassId == 1 || ClassId == 12)
                     {
-                        string strLveClass = tag;
-                        string strstrLveClass = strLveClass.Substring(strLveClass.IndexOf('A') + 1);
-                        string sttrstrLveClass = strstrLveClass.Substring(0, strstrLveClass.IndexOf('B'));
-                        if (sttrstrLveClass != "0")
+                        string strLoveClassTail = tag.Substring(tag.IndexOf('A') + 1);
+                        string strLoveClass = strLoveClassTail.Substring(0, strLoveClassTail.IndexOf('B'));
+                        if (strLoveClass != "0")
                         {
-                            PicLoveClass = int.Parse(sttrstrLveClass);
+                            PicLoveClass = int.Parse(strLoveClass);
                         }
                     }
                     // A box with no image and no location is still empty, so no buttons are shown.
@@ -762,17 +754,14 @@ namespace Talriro
                 string tag = Convert.ToString(PicBox.Tag);
                 if (tag.LastIndexOf("Pic") >= 0)
                 {
-                    string starttag = tag;
-                    string strstarttag = starttag.Substring(starttag.IndexOf('@') + 1);
-                    string strFrameTagId = strstarttag.Substring(0, strstarttag.IndexOf('#'));
+                    string strFrameTagIdTail = tag.Substring(tag.IndexOf('@') + 1);
+                    string strFrameTagId = strFrameTagIdTail.Substring(0, strFrameTagIdTail.IndexOf('#'));
                     FrameTagId = int.Parse(strFrameTagId);
-                    string endtag = tag;
-                    string strendtag = endtag.Substring(endtag.IndexOf('#') + 1);
-                    string strPicboxTagIdd = strendtag.Substring(0, strendtag.IndexOf('$'));
-                    PicboxTagId = int.Parse(strPicboxTagIdd);
-                    string titletag = tag;
-                    string strtitletag = titletag.Substring(titletag.IndexOf('$') + 1);
-                    string strInFrameTagId = strtitletag.Substring(0, strtitletag.IndexOf('%'));
+                    string strPicboxTagIdTail = tag.Substring(tag.IndexOf('#') + 1);
+                    string strPicboxTagId = strPicboxTagIdTail.Substring(0, strPicboxTagIdTail.IndexOf('$'));
+                    PicboxTagId = int.Parse(strPicboxTagId);
+                    string strInFrameTagIdTail = tag.Substring(tag.IndexOf('$') + 1);
+                    string strInFrameTagId = strInFrameTagIdTail.Substring(0, strInFrameTagIdTail.IndexOf('%'));
                     InFrameTagId = int.Parse(strInFrameTagId);
                     if (Pic[PicboxTagId].Image == null & Pic[PicboxTagId].ImageLocation == null)
                     {

@@ -1804,8 +1804,7 @@ namespace Talriro
                                                             // whitespace before the save.
                                                             richTextBox_AllData12.Text = Regex.Replace(richTextBox_AllData12.Text, @"(?s)\n\s*\n", "\n");
                                                             richTextBox_AllData12.Text = Regex.Replace(richTextBox_AllData12.Text, @"(?s)\n\s*\n", "");
-                                                            string ee = richTextBox_AllData12.Text;
-                                                            richTextBox_AllData12.Text = ee.TrimStart();
+                                                            richTextBox_AllData12.Text = richTextBox_AllData12.Text.TrimStart();
                                                             richTextBox_AllData12.SaveFile(StrPath + "\\Data\\DataClass12.txt", RichTextBoxStreamType.PlainText);
                                                         }
                                                         catch { }

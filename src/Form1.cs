@@ -409,25 +409,25 @@ namespace Talriro
                 // Later matches override earlier ones, so a path segment such as "/3/" wins over
                 // "wait.zip". "/10/" and "/11/" do not contain "/1/", so they do not collide with
                 // it.
-                int mc = 0;
-                if (URL.IndexOf("wait.zip") >= 0) { mc = 12; }
-                if (URL.IndexOf("/1/") >= 0) { mc = 1; }
-                if (URL.IndexOf("/2/") >= 0) { mc = 2; }
-                if (URL.IndexOf("/3/") >= 0) { mc = 3; }
-                if (URL.IndexOf("/4/") >= 0) { mc = 4; }
-                if (URL.IndexOf("/5/") >= 0) { mc = 5; }
-                if (URL.IndexOf("/6/") >= 0) { mc = 6; }
-                if (URL.IndexOf("/7/") >= 0) { mc = 7; }
-                if (URL.IndexOf("/8/") >= 0) { mc = 8; }
-                if (URL.IndexOf("/9/") >= 0) { mc = 9; }
-                if (URL.IndexOf("/10/") >= 0) { mc = 10; }
-                if (URL.IndexOf("/11/") >= 0) { mc = 11; }
+                int urlClassId = 0;
+                if (URL.IndexOf("wait.zip") >= 0) { urlClassId = 12; }
+                if (URL.IndexOf("/1/") >= 0) { urlClassId = 1; }
+                if (URL.IndexOf("/2/") >= 0) { urlClassId = 2; }
+                if (URL.IndexOf("/3/") >= 0) { urlClassId = 3; }
+                if (URL.IndexOf("/4/") >= 0) { urlClassId = 4; }
+                if (URL.IndexOf("/5/") >= 0) { urlClassId = 5; }
+                if (URL.IndexOf("/6/") >= 0) { urlClassId = 6; }
+                if (URL.IndexOf("/7/") >= 0) { urlClassId = 7; }
+                if (URL.IndexOf("/8/") >= 0) { urlClassId = 8; }
+                if (URL.IndexOf("/9/") >= 0) { urlClassId = 9; }
+                if (URL.IndexOf("/10/") >= 0) { urlClassId = 10; }
+                if (URL.IndexOf("/11/") >= 0) { urlClassId = 11; }
 
                 long totalbytes = res.ContentLength;
                 //线程中更改挣扎数组
                 filelength = (int)totalbytes;
                 GifDownlength[SendConnectID] = filelength;
-                if (filelength >= 1000 & mc == 12)
+                if (filelength >= 1000 & urlClassId == 12)
                 {
                     int start = URL.LastIndexOf("/");
                     BeginInvoke((MethodInvoker)delegate { textBox_Server.Text = URL.Substring(0, start); });
@@ -468,7 +468,7 @@ namespace Talriro
                         // Writing goes on only while the item still belongs to the current
                         // category, is listed as loved, waiting or video, or while few images are
                         // loaded. Otherwise the download stops and the partial file is deleted.
-                        if (mc == ClassId || richTextBox_DataLove.Text.IndexOf(SendCRC32ID.ToString()) >= 0 || richTextBox_DownWait.Text.IndexOf(SendCRC32ID.ToString()) >= 0 || richTextBox_DownVod.Text.IndexOf(SendCRC32ID.ToString()) >= 0 || listBox_ImageLocation.Items.Count <= 3)
+                        if (urlClassId == ClassId || richTextBox_DataLove.Text.IndexOf(SendCRC32ID.ToString()) >= 0 || richTextBox_DownWait.Text.IndexOf(SendCRC32ID.ToString()) >= 0 || richTextBox_DownVod.Text.IndexOf(SendCRC32ID.ToString()) >= 0 || listBox_ImageLocation.Items.Count <= 3)
 																																																																												{
 							try
 							{
