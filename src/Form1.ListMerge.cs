@@ -772,11 +772,11 @@ namespace Talriro
                 // The "00" format gives two-digit names, so 1 becomes wait01.bmp and 12 becomes
                 // wait12.bmp, matching the files written above. If the file is missing, the Bitmap
                 // constructor throws and the frame is skipped silently.
-                string icon_stra = StrPath + @"\Skin\wait" + iwait.ToString("00") + ".bmp";
-                Bitmap iconc = new Bitmap(icon_stra);
+                string waitPath = StrPath + @"\Skin\wait" + iwait.ToString("00") + ".bmp";
+                Bitmap waitBitmap = new Bitmap(waitPath);
                 // The button is reshaped to the frame bitmap on every tick, so its visible outline
                 // follows the current animation frame.
-                BitmapRegionTest.BitmapRegion.CreateControlRegion(button_wait, iconc);
+                BitmapRegionTest.BitmapRegion.CreateControlRegion(button_wait, waitBitmap);
                 Panel_Frame.Controls.Add(button_wait);
                 button_wait.Visible = true;
                 button_wait.BringToFront();
@@ -804,11 +804,11 @@ namespace Talriro
             this.TopMost = false;
             try{
                 base.OnShown(e);
-                Form2 fsite = new Form2(this);
+                Form2 form2 = new Form2(this);
 
                 // ShowDialog blocks until the settings form closes. The button image is reset only
                 // after that, and only if no exception occurred.
-                fsite.ShowDialog();
+                form2.ShowDialog();
                 Seting = false;
 
                 button3.Image = imageList_system36x32.Images[0];
@@ -854,12 +854,12 @@ namespace Talriro
                     catch (Exception){
 
                     }
-                    // If FilePath is absent, gr is null and ToString throws. The outer catch then
-                    // ends this tick without touching any files.
-                    object gr = regRead.GetValue("FilePath");
-                    string wenj = gr.ToString();
+                    // If FilePath is absent, filePathValue is null and ToString throws. The outer
+                    // catch then ends this tick without touching any files.
+                    object filePathValue = regRead.GetValue("FilePath");
+                    string filePath = filePathValue.ToString();
 
-                    if (wenj.IndexOf(".wmv") >= 0){
+                    if (filePath.IndexOf(".wmv") >= 0){
 
                         try{
                             if (File.Exists(ProgramData + @"\TalriroDesktop.exe")){

@@ -228,7 +228,7 @@ namespace Talriro
         {
             // The button Tag holds the picture's class number. It is written into the "(<class>)"
             // part of each record.
-            int Classs = Convert.ToInt32(ButtonLove_Array[FrameTagId, InFrameTagId].Tag);
+            int picClass = Convert.ToInt32(ButtonLove_Array[FrameTagId, InFrameTagId].Tag);
             int CId = Convert.ToInt32(ButtonLove_Array[FrameTagId, InFrameTagId].Name);
             int tag = Convert.ToInt32(LabelLove_Array[FrameTagId, InFrameTagId].Tag);
             if (richTextBox_DataLove.Text.IndexOf(InFrameTagCRC32ID.ToString()) <= -1)
@@ -281,7 +281,7 @@ namespace Talriro
                     {
                         if (richTextBox_DataLove.Text.IndexOf(InFrameTagCRC32ID.ToString()) <= -1)
                         {
-                            richTextBox_AddData.AppendText("@" + InFrameTagCRC32ID.ToString() + "#1$" + tags.ToString() + "%(" + Classs.ToString() + ")zzz" + "\n");
+                            richTextBox_AddData.AppendText("@" + InFrameTagCRC32ID.ToString() + "#1$" + tags.ToString() + "%(" + picClass.ToString() + ")zzz" + "\n");
                             timer_AddData.Enabled = true;
                         }
                         // DataClass12 is kept to at most 200 lines. At the limit, the oldest
@@ -299,7 +299,7 @@ namespace Talriro
                         }
                         try
                         {
-                            richTextBox_AllData12.AppendText("@" + InFrameTagCRC32ID.ToString() + "#1$" + tags.ToString() + "%(" + Classs.ToString() + ")zzz" + "\n");
+                            richTextBox_AllData12.AppendText("@" + InFrameTagCRC32ID.ToString() + "#1$" + tags.ToString() + "%(" + picClass.ToString() + ")zzz" + "\n");
                             richTextBox_AllData12.SaveFile(StrPath + "\\Data\\DataClass12.txt", RichTextBoxStreamType.PlainText);
                         }
                         catch (Exception) { }
@@ -323,13 +323,13 @@ namespace Talriro
                         {
                             // The class number written is padded to two digits. For example,
                             // class 5 gives "class05%<id>digg+1".
-                            if (Classs <= 9)
+                            if (picClass <= 9)
                             {
-                                richTextBox_LoveDigg.AppendText("class" + "0" + Classs.ToString() + "%" + GetDataDiggID[PicboxTagId].ToString() + "digg+1" + "\n");
+                                richTextBox_LoveDigg.AppendText("class" + "0" + picClass.ToString() + "%" + GetDataDiggID[PicboxTagId].ToString() + "digg+1" + "\n");
                             }
                             else
                             {
-                                richTextBox_LoveDigg.AppendText("class" + Classs.ToString() + "%" + GetDataDiggID[PicboxTagId].ToString() + "digg+1" + "\n");
+                                richTextBox_LoveDigg.AppendText("class" + picClass.ToString() + "%" + GetDataDiggID[PicboxTagId].ToString() + "digg+1" + "\n");
                             }
                             richTextBox_LoveDigg.SaveFile(StrPath + "\\Data\\Digg.txt", RichTextBoxStreamType.PlainText);
                         }
@@ -343,7 +343,7 @@ namespace Talriro
                             // The picture already has a record, so its flag is switched from #0 to
                             // #1. The second Replace covers a record whose stored count differs
                             // from tags.
-                            richTextBox_AllData12.Text = richTextBox_AllData12.Text.Replace("@" + InFrameTagCRC32ID.ToString() + "#0$" + tags.ToString() + "%(" + Classs.ToString() + ")zzz", "@" + InFrameTagCRC32ID.ToString() + "#1$" + tags.ToString() + "%(" + Classs.ToString() + ")zzz");
+                            richTextBox_AllData12.Text = richTextBox_AllData12.Text.Replace("@" + InFrameTagCRC32ID.ToString() + "#0$" + tags.ToString() + "%(" + picClass.ToString() + ")zzz", "@" + InFrameTagCRC32ID.ToString() + "#1$" + tags.ToString() + "%(" + picClass.ToString() + ")zzz");
                             richTextBox_AllData12.Text = richTextBox_AllData12.Text.Replace("@" + InFrameTagCRC32ID.ToString() + "#0$", "@" + InFrameTagCRC32ID.ToString() + "#1$");
                             richTextBox_AllData12.SaveFile(StrPath + "\\Data\\DataClass12.txt", RichTextBoxStreamType.PlainText);
                         }
@@ -430,14 +430,14 @@ namespace Talriro
                     }
                     else
                     {
-                        if (Classs <= 9)
+                        if (picClass <= 9)
                         {
-                            richTextBox_LoveDigg.AppendText("class" + "0" + Classs.ToString() + "%" + GetDataDiggID[PicboxTagId].ToString() + "digg-1" + "\n");
+                            richTextBox_LoveDigg.AppendText("class" + "0" + picClass.ToString() + "%" + GetDataDiggID[PicboxTagId].ToString() + "digg-1" + "\n");
                             richTextBox_LoveDigg.SaveFile(StrPath + "\\Data\\Digg.txt", RichTextBoxStreamType.PlainText);
                         }
                         else
                         {
-                            richTextBox_LoveDigg.AppendText("class" + Classs.ToString() + "%" + GetDataDiggID[PicboxTagId].ToString() + "digg-1" + "\n");
+                            richTextBox_LoveDigg.AppendText("class" + picClass.ToString() + "%" + GetDataDiggID[PicboxTagId].ToString() + "digg-1" + "\n");
                             richTextBox_LoveDigg.SaveFile(StrPath + "\\Data\\Digg.txt", RichTextBoxStreamType.PlainText);
                         }
                     }
@@ -447,8 +447,8 @@ namespace Talriro
                         {
                             // For normal classes, unliking removes the record entirely, in either
                             // flag form, matched with the old count tag.
-                            richTextBox_AllData12.Text = richTextBox_AllData12.Text.Replace("@" + InFrameTagCRC32ID.ToString() + "#1$" + tag.ToString() + "%(" + Classs.ToString() + ")zzz", "");
-                            richTextBox_AllData12.Text = richTextBox_AllData12.Text.Replace("@" + InFrameTagCRC32ID.ToString() + "#0$" + tag.ToString() + "%(" + Classs.ToString() + ")zzz", "");
+                            richTextBox_AllData12.Text = richTextBox_AllData12.Text.Replace("@" + InFrameTagCRC32ID.ToString() + "#1$" + tag.ToString() + "%(" + picClass.ToString() + ")zzz", "");
+                            richTextBox_AllData12.Text = richTextBox_AllData12.Text.Replace("@" + InFrameTagCRC32ID.ToString() + "#0$" + tag.ToString() + "%(" + picClass.ToString() + ")zzz", "");
                             richTextBox_AllData12.Text = Regex.Replace(richTextBox_AllData12.Text, @"(?s)\n\s*\n", "\n");
                             richTextBox_AllData12.Text = Regex.Replace(richTextBox_AllData12.Text, @"(?s)\n\s*\n", "");
                             richTextBox_AllData12.Text = richTextBox_AllData12.Text.TrimStart();
@@ -500,8 +500,8 @@ namespace Talriro
                         if (richTextBox_AddData.Text.IndexOf(InFrameTagCRC32ID.ToString()) > -1)
                         {
                             // Any pending add entry for this id is dropped, in either flag form.
-                            richTextBox_AddData.Text = richTextBox_AddData.Text.Replace("@" + InFrameTagCRC32ID.ToString() + "#1$" + tag.ToString() + "%(" + Classs.ToString() + ")zzz", "");
-                            richTextBox_AddData.Text = richTextBox_AddData.Text.Replace("@" + InFrameTagCRC32ID.ToString() + "#0$" + tag.ToString() + "%(" + Classs.ToString() + ")zzz", "");
+                            richTextBox_AddData.Text = richTextBox_AddData.Text.Replace("@" + InFrameTagCRC32ID.ToString() + "#1$" + tag.ToString() + "%(" + picClass.ToString() + ")zzz", "");
+                            richTextBox_AddData.Text = richTextBox_AddData.Text.Replace("@" + InFrameTagCRC32ID.ToString() + "#0$" + tag.ToString() + "%(" + picClass.ToString() + ")zzz", "");
                             richTextBox_AddData.Text = Regex.Replace(richTextBox_AddData.Text, @"(?s)\n\s*\n", "\n");
                             richTextBox_AddData.Text = Regex.Replace(richTextBox_AddData.Text, @"(?s)\n\s*\n", "");
                         }
@@ -529,8 +529,8 @@ namespace Talriro
                             // The three Replaces run in order: a liked record at the old count,
                             // then an unliked one, then a bare flag swap for a record whose count
                             // did not match.
-                            richTextBox_AllData12.Text = richTextBox_AllData12.Text.Replace("@" + InFrameTagCRC32ID.ToString() + "#1$" + tag.ToString() + "%(" + Classs.ToString() + ")zzz", "@" + InFrameTagCRC32ID.ToString() + "#0$" + tags.ToString() + "%(" + Classs.ToString() + ")zzz");
-                            richTextBox_AllData12.Text = richTextBox_AllData12.Text.Replace("@" + InFrameTagCRC32ID.ToString() + "#0$" + tag.ToString() + "%(" + Classs.ToString() + ")zzz", "@" + InFrameTagCRC32ID.ToString() + "#0$" + tags.ToString() + "%(" + Classs.ToString() + ")zzz");
+                            richTextBox_AllData12.Text = richTextBox_AllData12.Text.Replace("@" + InFrameTagCRC32ID.ToString() + "#1$" + tag.ToString() + "%(" + picClass.ToString() + ")zzz", "@" + InFrameTagCRC32ID.ToString() + "#0$" + tags.ToString() + "%(" + picClass.ToString() + ")zzz");
+                            richTextBox_AllData12.Text = richTextBox_AllData12.Text.Replace("@" + InFrameTagCRC32ID.ToString() + "#0$" + tag.ToString() + "%(" + picClass.ToString() + ")zzz", "@" + InFrameTagCRC32ID.ToString() + "#0$" + tags.ToString() + "%(" + picClass.ToString() + ")zzz");
                             richTextBox_AllData12.Text = richTextBox_AllData12.Text.Replace("@" + InFrameTagCRC32ID.ToString() + "#1$", "@" + InFrameTagCRC32ID.ToString() + "#0$");
                             richTextBox_AllData12.Text = Regex.Replace(richTextBox_AllData12.Text, @"(?s)\n\s*\n", "\n");
                             richTextBox_AllData12.Text = Regex.Replace(richTextBox_AllData12.Text, @"(?s)\n\s*\n", "");

@@ -33,16 +33,16 @@ namespace Talriro
                 // The [^}]* pattern is greedy, so the match runs from the first "(" to the last
                 // ")". The timer tag must therefore hold only one pair of each delimiter, or the
                 // parsed number takes in the text between them and int.Parse throws.
-                string GetTag = TagNew; string Group = System.Text.RegularExpressions.Regex.Match(GetTag, @"\(([^}]*)\)").Value;
+                string Group = Regex.Match(TagNew, @"\(([^}]*)\)").Value;
                 // The Substring drops the two delimiters. For "(12)" it keeps "12". If there is no
                 // match, Value is empty and Substring throws, which ends the whole tick in the
                 // outer catch.
                 int _ClassId = int.Parse(Group.Substring(1, Group.Length - 2));
 
-                GetTag = TagNew; Group = System.Text.RegularExpressions.Regex.Match(GetTag, @"\@([^}]*)\#").Value;
+                Group = Regex.Match(TagNew, @"\@([^}]*)\#").Value;
                 int _Id = int.Parse(Group.Substring(1, Group.Length - 2));
 
-                GetTag = TagNew; Group = System.Text.RegularExpressions.Regex.Match(GetTag, @"\$([^}]*)\%").Value;
+                Group = Regex.Match(TagNew, @"\$([^}]*)\%").Value;
                 // The style picks both the panel height in stage 1 and the tile layout in stage 2.
                 // Only values 1 to 9 are handled. Any other style leaves the panel unbuilt, and
                 // the tag never leaves stage 1.
@@ -55,11 +55,11 @@ namespace Talriro
                 {
                     // IndexOf finds the first 'A' in the timer tag, so no earlier part of that tag
                     // may contain a capital A.
-                    GetTag = TagNew.Substring(TagNew.IndexOf('A') + 1);
-                    _DynamicMoveCount_All = int.Parse(GetTag.Substring(0, GetTag.IndexOf('B')));
+                    string strMoveCountTail = TagNew.Substring(TagNew.IndexOf('A') + 1);
+                    _DynamicMoveCount_All = int.Parse(strMoveCountTail.Substring(0, strMoveCountTail.IndexOf('B')));
                 }
 
-                GetTag = TagNew; Group = System.Text.RegularExpressions.Regex.Match(GetTag, @"\^([^}]*)\&").Value;
+                Group = Regex.Match(TagNew, @"\^([^}]*)\&").Value;
                 // Stage marker. Each stage rewrites "Run^n&" in the timer tag to move to the next
                 // stage on a later tick.
                 int _Run = int.Parse(Group.Substring(1, Group.Length - 2));//建GIF框的时钟结束或开始标识
@@ -1492,18 +1492,18 @@ namespace Talriro
                                         // "%n&" in the tile tag is the class list the tile was
                                         // created for. For classes 1 and 12 it is replaced further
                                         // down by the class taken from the data line.
-                                        string box_GetTag = box_Tag; string box_Group = System.Text.RegularExpressions.Regex.Match(box_GetTag, @"\%([^}]*)\&").Value;
+                                        string box_Group = Regex.Match(box_Tag, @"\%([^}]*)\&").Value;
                                         int box_classid = int.Parse(box_Group.Substring(1, box_Group.Length - 2));
                                         // The original class is kept because the delete button
                                         // below depends on the tile having been created for class
                                         // 12, not on the class taken from the data line.
                                         int box_classid_start = box_classid;
 
-                                        string box_GetTag_box_categoryid = box_Tag; string box_Group_box_categoryid = System.Text.RegularExpressions.Regex.Match(box_GetTag_box_categoryid, @"\$([^}]*)\%").Value;
+                                        string box_Group_category = Regex.Match(box_Tag, @"\$([^}]*)\%").Value;
                                         // The number read here is the tile's position inside its
                                         // panel (1 to 6). With the panel index, it picks the love
                                         // button and label slot.
-                                        int box_category = int.Parse(box_Group_box_categoryid.Substring(1, box_Group_box_categoryid.Length - 2));
+                                        int box_category = int.Parse(box_Group_category.Substring(1, box_Group_category.Length - 2));
 
                                         // Uses the non-short-circuit |, so all three values are
                                         // read. A tile with no image yet, no placeholder yet, or
@@ -1746,11 +1746,9 @@ namespace Talriro
                                                 // is used as the file name of the preview and data
                                                 // files, and as the text searched for in the love,
                                                 // delete and download lists.
-                                                string DataList_test = DataList; string Group_test = System.Text.RegularExpressions.Regex.Match(DataList_test, @"\@([^}]*)\#").Value;
+                                                string Group_Key = Regex.Match(DataList, @"\@([^}]*)\#").Value;
 
-                                                string res = Group_test.Substring(1, Group_test.Length - 2);
-
-                                                r = res;
+                                                r = Group_Key.Substring(1, Group_Key.Length - 2);
                                                 try
                                                 {
                                                     // The same number is stored both as the timestamp
@@ -1774,9 +1772,9 @@ namespace Talriro
                                                 if (box_classid == 1 || box_classid == 12)//静态主题挑选出来的数据
                                                 {
 
-                                                    string DataList_3 = DataList; string Group_3 = System.Text.RegularExpressions.Regex.Match(DataList_3, @"\(([^}]*)\)").Value;
-                                                    string res_3 = Group_3.Substring(1, Group_3.Length - 2);
-                                                    box_classid = int.Parse(res_3);
+                                                    string Group_Class = Regex.Match(DataList, @"\(([^}]*)\)").Value;
+                                                    string strClass = Group_Class.Substring(1, Group_Class.Length - 2);
+                                                    box_classid = int.Parse(strClass);
 
 
 
@@ -1784,7 +1782,7 @@ namespace Talriro
                                                     // tile tag as "<key>-A<class>B". The download step
                                                     // reads the class back from the first 'A' in the
                                                     // tag.
-                                                    try { Pic[box_id].Tag = box_Tag.Replace("DataCRC32", r.ToString() + "-A" + res_3 + "B"); }
+                                                    try { Pic[box_id].Tag = box_Tag.Replace("DataCRC32", r.ToString() + "-A" + strClass + "B"); }
                                                     catch { }
 
 
@@ -1824,10 +1822,9 @@ namespace Talriro
 
                                                 // The number between "$" and "%" is the like count
                                                 // shown on the tile label.
-                                                string DataList_1 = DataList; string Group_1 = System.Text.RegularExpressions.Regex.Match(DataList_1, @"\$([^}]*)\%").Value;
-                                                string res_1 = Group_1.Substring(1, Group_1.Length - 2);
+                                                string Group_Love = Regex.Match(DataList, @"\$([^}]*)\%").Value;
 
-                                                GetDataLabelLove[box_id] = int.Parse(res_1);
+                                                GetDataLabelLove[box_id] = int.Parse(Group_Love.Substring(1, Group_Love.Length - 2));
 
                                             }
                                             if (GetDataTimeStamp[box_id] != 0)
@@ -1936,7 +1933,7 @@ namespace Talriro
 
                                                                 // Job string for the worker:
                                                                 // "@url#savepath$tile%key^".
-                                                                string _fordown = "@" + source[box_id] + "#" + savepath[box_id] + "$" + box_id + "%" + GetDataTimeStamp[box_id].ToString() + "^";
+                                                                string DownParam = "@" + source[box_id] + "#" + savepath[box_id] + "$" + box_id + "%" + GetDataTimeStamp[box_id].ToString() + "^";
 
                                                                 try
                                                                 {
@@ -2020,7 +2017,7 @@ namespace Talriro
                                                                                 }
                                                                                 BackgroundWorker_Array[box_id].DoWork += BackgroundWorker_Array_DoWork;
                                                                                 BackgroundWorker_Array[box_id].RunWorkerCompleted += BackgroundWorker_Array_RunWorkerCompleted;
-                                                                                BackgroundWorker_Array[box_id].RunWorkerAsync(_fordown);//开始异步下载任务
+                                                                                BackgroundWorker_Array[box_id].RunWorkerAsync(DownParam);//开始异步下载任务
                                                                             }
                                                                             catch (Exception) { }
 
@@ -2049,8 +2046,8 @@ namespace Talriro
                                         // holds no "@" entry.
                                         if (richTextBox_AddData.Text.IndexOf("@") < 0)
                                         {
-                                            string keycnn = GetDataTimeStamp[box_id].ToString();
-                                            if (richTextBox_DelData.Text.IndexOf(keycnn) > -1)
+                                            string strTimeStamp = GetDataTimeStamp[box_id].ToString();
+                                            if (richTextBox_DelData.Text.IndexOf(strTimeStamp) > -1)
                                             {
                                                 try
                                                 {
@@ -2059,15 +2056,15 @@ namespace Talriro
                                                     // Only class 12 tiles are removed. The key is taken
                                                     // out of the delete list before the file check, so
                                                     // each request is handled once.
-                                                    if (richTextBox_DelData.Text.IndexOf(keycnn) > -1 && box_classid == 12)//如果需要删除且为视频框，则作以下操作
+                                                    if (richTextBox_DelData.Text.IndexOf(strTimeStamp) > -1 && box_classid == 12)//如果需要删除且为视频框，则作以下操作
                                                     {
 
-                                                        richTextBox_DelData.Text = richTextBox_DelData.Text.Replace(keycnn, "");
+                                                        richTextBox_DelData.Text = richTextBox_DelData.Text.Replace(strTimeStamp, "");
                                                         richTextBox_DelData.Text = Regex.Replace(richTextBox_DelData.Text, @"(?s)\n\s*\n", "\n");
                                                         // The panel is closed only when the entry's data
                                                         // file is gone. The panel is disposed, and that
                                                         // panel's class 12 timer is turned off.
-                                                        if (!System.IO.File.Exists(DataPath + "\\Data\\" + CurrentScreen + "\\" + keycnn + ".dat"))//如果该框被删除了，则关掉该框，并且关掉时钟
+                                                        if (!System.IO.File.Exists(DataPath + "\\Data\\" + CurrentScreen + "\\" + strTimeStamp + ".dat"))//如果该框被删除了，则关掉该框，并且关掉时钟
                                                         {
                                                             PanelNew[_Id].Visible = false;
                                                             PanelNew[_Id].Dispose();
@@ -2330,8 +2327,8 @@ namespace Talriro
                                             // so likes added or removed later are shown.
                                             if (Pic[box_id].Image != null || Pic[box_id].ImageLocation != null)
                                             {
-                                                string keycnn = GetDataTimeStamp[box_id].ToString();
-                                                if (richTextBox_DataLove.Text.IndexOf(keycnn) <= -1)
+                                                string strTimeStamp = GetDataTimeStamp[box_id].ToString();
+                                                if (richTextBox_DataLove.Text.IndexOf(strTimeStamp) <= -1)
                                                 {
                                                     Bitmap bmp1 = new Bitmap(StrPath + "\\Skin\\btnEnter.png");
                                                     // The button is still set up if it does not exist.
@@ -2341,7 +2338,7 @@ namespace Talriro
                                                     ButtonLove_Array[_Id, box_category].Visible = false;
                                                 }
 
-                                                if (richTextBox_DataLove.Text.IndexOf(keycnn) > -1)
+                                                if (richTextBox_DataLove.Text.IndexOf(strTimeStamp) > -1)
                                                 {
                                                     Bitmap bmp1 = new Bitmap(StrPath + "\\Skin\\btnUp.png");
                                                     BitmapRegionTest.BitmapRegion.CreateControlRegion(ButtonLove_Array[_Id, box_category], bmp1);

@@ -261,8 +261,8 @@ namespace Talriro
 
             if ((richTextBox_AddData.Text != ""))
             {
-                int NumberOne = SubstringCount(richTextBox_AddData.Text, "#");
-                DataMaxList12 = TimerNewId12 + NumberOne;
+                int addCount = SubstringCount(richTextBox_AddData.Text, "#");
+                DataMaxList12 = TimerNewId12 + addCount;
                 richTextBox_Data12.AppendText(richTextBox_AddData.Text);
                 richTextBox_AddData.Clear();
                 ClassNextId = 11;
@@ -294,7 +294,6 @@ namespace Talriro
             {
                 HttpWebRequest httprequest = (HttpWebRequest)WebRequest.Create(URL);
                 HttpWebResponse httpresponse = (HttpWebResponse)httprequest.GetResponse();
-                long filelegth = httpresponse.ContentLength;
                 if (httpresponse.ContentLength != 0)
                 {
                     Stream ReadFrom = httpresponse.GetResponseStream();
@@ -455,8 +454,8 @@ namespace Talriro
             {
                 try
                 {
-                    string New_Paste = DataSave.Replace("_temp", "");
-                    System.IO.File.Move(DataSave, New_Paste);
+                    string finalPath = DataSave.Replace("_temp", "");
+                    System.IO.File.Move(DataSave, finalPath);
                 }
                 catch (Exception)
                 {
@@ -531,16 +530,16 @@ namespace Talriro
                                 if ((args.Length > 0) && (System.IO.File.Exists(StrPath + "\\Data\\" + "Server.ini")))
                                 {
                                     INIPath = StrPath + "\\Data\\" + "Server.ini";
-                                    string TempI = WindowsClassIni.ClassIni.INIGetStringValue(INIPath, "Server", "ServerUpdata", "0");
-                                    richTextBox_Log.AppendText(DateTime.Now.ToString() + "---" + "timer_Data读取ini：" + TempI.ToString() + "\n");
-                                    if (TempI == "1")
+                                    string strServerUpdata = WindowsClassIni.ClassIni.INIGetStringValue(INIPath, "Server", "ServerUpdata", "0");
+                                    richTextBox_Log.AppendText(DateTime.Now.ToString() + "---" + "timer_Data读取ini：" + strServerUpdata.ToString() + "\n");
+                                    if (strServerUpdata == "1")
                                     {
                                         if ((richTextBox_DataClass.Text.IndexOf("UpDataBag") <= -1) && (!System.IO.File.Exists(ProgramData + "\\" + "UpdataBag.dat")))
                                         {
                                            
                                             richTextBox_DataClass.AppendText("\n"+ "UpDataBag");
                                         }
-                                        richTextBox_Log.AppendText(DateTime.Now.ToString() + "---" + "timer_Data添加结束i：" + TempI.ToString() + "\n");
+                                        richTextBox_Log.AppendText(DateTime.Now.ToString() + "---" + "timer_Data添加结束i：" + strServerUpdata.ToString() + "\n");
                                     }
                                 }
                             }
