@@ -787,16 +787,16 @@ namespace Talriro
         }
 
         /// <summary>
-        /// Seting blocks a second settings dialog while one is already in progress, and is cleared
+        /// Setting blocks a second settings dialog while one is already in progress, and is cleared
         /// when the dialog closes.
         /// </summary>
         private void ToolStripMenuItem_feedback_Click(object sender, EventArgs e)
         {
-            if (Seting)
+            if (Setting)
             {
                 return;
             }
-            Seting = true;
+            Setting = true;
             // The main window is brought back through the Show menu item, and TopMost is dropped,
             // so the modal dialog is not left behind the form.
             ToolStripMenuItem_Show.PerformClick();
@@ -809,7 +809,7 @@ namespace Talriro
                 // ShowDialog blocks until the settings form closes. The button image is reset only
                 // after that, and only if no exception occurred.
                 form2.ShowDialog();
-                Seting = false;
+                Setting = false;
 
                 button3.Image = imageList_system36x32.Images[0];
             }

@@ -21,7 +21,7 @@ namespace Talriro
         {
             try
             {
-                if ((this.Visible==false)||Seting||(!Complete))
+                if ((this.Visible==false)||Setting||(!Complete))
                 {
                    timer_StartUp.Interval = 1000;
                     return;

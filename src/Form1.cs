@@ -195,7 +195,7 @@ namespace Talriro
         private int FormWidth = 920;
         private int FormHeight = 690;
         private int CloseMinimize = 0;
-        private bool Seting = false;
+        private bool Setting = false;
         private bool Complete = false;
         private int iwait = 0;
         private string str = "";
@@ -788,7 +788,7 @@ namespace Talriro
 		}
 		#endregion
 		#region 读取影片内置植入文字
-		public Font GetResoruceFont(byte[] bytes)
+		public Font GetResourceFont(byte[] bytes)
 		{
 
 			PrivateFontCollection pfc = new PrivateFontCollection();

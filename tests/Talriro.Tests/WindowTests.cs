@@ -74,7 +74,7 @@ namespace Talriro.Tests
                     Answer("Form2", form => { shown = true; form.Close(); });
                     app.Call("ToolStripMenuItem_feedback_Click", app.Form, EventArgs.Empty);
                     Assert.True(shown);
-                    Assert.False(app.Get<bool>("Seting"));
+                    Assert.False(app.Get<bool>("Setting"));
                 }
             }
         }
