@@ -18,9 +18,9 @@ namespace Talriro
         private void GifTimer_new_Tick(object sender, EventArgs e)
         {
             string TagNow;
-            // r keeps the entry key of the last tile handled in this tick. The love-button check
+            // entryKey keeps the key of the last tile handled in this tick. The love-button check
             // below searches for it, so it stays "0" until a data line is parsed.
-            string r = "0";
+            string entryKey = "0";
 
             try
             {
@@ -1748,13 +1748,13 @@ namespace Talriro
                                                 // delete and download lists.
                                                 string Group_Key = Regex.Match(DataList, @"\@([^}]*)\#").Value;
 
-                                                r = Group_Key.Substring(1, Group_Key.Length - 2);
+                                                entryKey = Group_Key.Substring(1, Group_Key.Length - 2);
                                                 try
                                                 {
                                                     // The same number is stored both as the timestamp
                                                     // and as the digg id of this tile.
-                                                    GetDataTimeStamp[box_id] = long.Parse(r);
-                                                    GetDataDiggID[box_id] = long.Parse(r);
+                                                    GetDataTimeStamp[box_id] = long.Parse(entryKey);
+                                                    GetDataDiggID[box_id] = long.Parse(entryKey);
                                                 }
                                                 catch (Exception) { }
                                                 // If the key could not be parsed, the whole tick
@@ -1782,7 +1782,7 @@ namespace Talriro
                                                     // tile tag as "<key>-A<class>B". The download step
                                                     // reads the class back from the first 'A' in the
                                                     // tag.
-                                                    try { Pic[box_id].Tag = box_Tag.Replace("DataCRC32", r.ToString() + "-A" + strClass + "B"); }
+                                                    try { Pic[box_id].Tag = box_Tag.Replace("DataCRC32", entryKey.ToString() + "-A" + strClass + "B"); }
                                                     catch { }
 
 
@@ -1791,7 +1791,7 @@ namespace Talriro
                                                     // exists for it. The list is then written back to
                                                     // DataClass12.txt.
                                                     if (DataList.IndexOf("@") > -1 && DataList.IndexOf("#1$") <= -1
-                                                        && !System.IO.File.Exists(DataPath + "\\Data\\" + CurrentScreen + "\\" + r + ".dat"))
+                                                        && !System.IO.File.Exists(DataPath + "\\Data\\" + CurrentScreen + "\\" + entryKey + ".dat"))
                                                     {
                                                         try
                                                         {
@@ -1815,7 +1815,7 @@ namespace Talriro
                                                 {
                                                     // For other classes, only the key replaces the
                                                     // placeholder in the tile tag.
-                                                    try { Pic[box_id].Tag = box_Tag.Replace("DataCRC32", r.ToString()); }
+                                                    try { Pic[box_id].Tag = box_Tag.Replace("DataCRC32", entryKey.ToString()); }
                                                     catch { }
                                                 }
 
@@ -1864,7 +1864,7 @@ namespace Talriro
                                                     //如果数据已下载完毕
                                                 {
                                                     // The tile is enabled once its preview file exists.
-                                                    // That also keeps it passing the check at 1398 on
+                                                    // That also keeps it passing the data-step check on
                                                     // later ticks.
                                                     Pic[box_id].Enabled = true;
                                                     if (PicLoadGif[box_id] == false)//该框的GIF还没被载入，则开始载入到框中
@@ -1962,8 +1962,8 @@ namespace Talriro
 
                                                                         // The handler is added each time this branch runs
                                                                         // for the tile. That happens again after the flag is
-                                                                        // reset at 1796, so a tile can end up with more than
-                                                                        // one subscription.
+                                                                        // cleared for the full download, so a tile can end
+                                                                        // up with more than one subscription.
                                                                         Pic[box_id].LoadCompleted += PictureBox_LoadCompleted;
 
 
@@ -2115,11 +2115,11 @@ namespace Talriro
                                                 ButtonLove_Array[_Id, box_category].FlatAppearance.MouseOverBackColor = Color.Transparent;
                                                 ButtonLove_Array[_Id, box_category].FlatAppearance.MouseDownBackColor = Color.Transparent;
 
-                                                // r is the key of the last tile given a data line in
-                                                // this tick, not always this tile's key. The block
-                                                // at 2074 sets the button image again using this
-                                                // tile's own key.
-                                                if (richTextBox_DataLove.Text.IndexOf(r) >= 0)
+                                                // entryKey is the key of the last tile given a data
+                                                // line in this tick, not always this tile's key. The
+                                                // block further down sets the button image again
+                                                // using this tile's own key.
+                                                if (richTextBox_DataLove.Text.IndexOf(entryKey) >= 0)
                                                 {
                                                     Bitmap bmp1 = new Bitmap(StrPath + "\\Skin\\btnUp.png");
                                                     // The button's region is cut from the bitmap shape,

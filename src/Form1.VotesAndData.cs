@@ -374,7 +374,7 @@ namespace Talriro
             if (e.Cancelled)
             {
                 progressBar.Visible = false;
-                str = "下载失败！";
+                DownloadStatus = "下载失败！";
                     timer_Data.Interval = 10000;
                 timer_Data.Enabled = true;
             }
@@ -383,14 +383,14 @@ namespace Talriro
             {
                 MessageBox.Show("Error: " + e.Error.Message);
                 progressBar.Visible = false;
-                str = "下载失败！";
+                DownloadStatus = "下载失败！";
                     timer_Data.Interval = 10000;
                 timer_Data.Enabled = true;
             }
             else
             {
                 progressBar.Visible = false;
-                str = "下载成功！";
+                DownloadStatus = "下载成功！";
                     timer_Data.Interval = 20000;
                 timer_Data.Enabled = true;
             }

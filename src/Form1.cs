@@ -198,7 +198,7 @@ namespace Talriro
         private bool Setting = false;
         private bool Complete = false;
         private int iwait = 0;
-        private string str = "";
+        private string DownloadStatus = "";
 
         //鼠标所在框
         private int FrameTagId = 0;

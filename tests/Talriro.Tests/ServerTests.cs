@@ -61,7 +61,7 @@ namespace Talriro.Tests
                 app.Get<RichTextBox>("richTextBox_DataClass").Text = "DataClass99Up";
                 app.Tick("timer_Data");
                 WaitWorker(app, "backgroundWorker_Data");
-                Assert.Equal("下载失败！", app.Get<string>("str"));
+                Assert.Equal("下载失败！", app.Get<string>("DownloadStatus"));
                 Assert.Equal(10000, app.Get<Timer>("timer_Data").Interval);
             }
         }
@@ -83,7 +83,7 @@ namespace Talriro.Tests
                 Assert.False(app.Spins(3));
                 loads.Items.Clear();
                 WaitWorker(app, "backgroundWorker_Data");
-                Assert.Equal("下载成功！", app.Get<string>("str"));
+                Assert.Equal("下载成功！", app.Get<string>("DownloadStatus"));
             }
         }
 
