@@ -150,8 +150,7 @@ namespace Talriro
                     {
                         try
                         {
-                            string messageSHTML = webBrowser_Data.Document.Body.OuterHtml;
-                            richTextBox_DiggHtml.Text = messageSHTML;
+                            richTextBox_DiggHtml.Text = webBrowser_Data.Document.Body.OuterHtml;
                         }
                         catch (Exception)
                         {
@@ -197,8 +196,7 @@ namespace Talriro
                     }
                     if (DiggNum == 3)
                     {
-                        string messageSHTML = webBrowser_Data.Document.Body.OuterHtml;
-                        richTextBox_DiggHtml.Text = messageSHTML;
+                        richTextBox_DiggHtml.Text = webBrowser_Data.Document.Body.OuterHtml;
                         if ((richTextBox_DiggHtml.Text.IndexOf("谢谢您") > -1) || (richTextBox_DiggHtml.Text.IndexOf("您已提交过") > -1))
                         {
                             DiggNum = 1;
